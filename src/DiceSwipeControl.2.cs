@@ -320,7 +320,7 @@ public partial class DiceSwipeControl : MonoBehaviour
                 else if (playerNumber == 1)
                 {
                     DiceRoll();
-                    playerTwoAuto.isOn = true;
+                    playerOneAuto.isOn = true;
                 }
             }
             else if (playerOneTimer.fillAmount < 0.3f)
