@@ -1,0 +1,160 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
+using System.Reflection;
+using UnityEngine;
+using UnityEngine.UI;
+
+// Does the engine's part for the example and the tests: starts a device in a scene, takes the
+// steps (buttons, waits, keys, typing, the network, a second device) and reports after each what
+// the devices logged, the texts and panels and PlayerPrefs that changed, and the scene.
+public class Runner
+{
+    public readonly List<string> Output = new List<string>();
+    public Device A, B;
+    readonly int seed;
+    readonly Dictionary<Device, Dictionary<string, string>> seen = new Dictionary<Device, Dictionary<string, string>>();
+    readonly Dictionary<Device, int> logged = new Dictionary<Device, int>();
+
+    public Runner(int seed = 0, string scene = "MainMenu", IDictionary<string, string> prefs = null)
+    {
+        this.seed = seed;
+        A = Start(seed, "A", scene, prefs);
+    }
+
+    Device Start(int deviceSeed, string name, string scene, IDictionary<string, string> prefs)
+    {
+        Device d = Scenes.NewDevice(deviceSeed, name);
+        foreach (var p in prefs ?? new Dictionary<string, string>())
+            d.Prefs[p.Key] = int.TryParse(p.Value, NumberStyles.Integer, CultureInfo.InvariantCulture, out int i) ? i : (object)p.Value;
+        seen[d] = new Dictionary<string, string>();
+        logged[d] = 0;
+        d.LoadScene(scene);
+        d.Tick();
+        Report(d);
+        return d;
+    }
+
+    IEnumerable<Device> Devices { get { return B == null ? new[] { A } : new[] { A, B }; } }
+
+    public void Steps(params string[] steps) { foreach (string s in steps) Step(s); }
+
+    public void Step(string step)
+    {
+        Device d = A;
+        if (step.StartsWith("b:"))
+        {
+            if (B == null) B = Start(seed + 1, "B", "MainMenu", null);
+            d = B;
+            step = step.Substring(2);
+        }
+        Output.Add((d == B ? "b> " : "> ") + step);
+        if (step.StartsWith("wait:"))
+        {
+            float seconds = float.Parse(step.Substring(5), CultureInfo.InvariantCulture);
+            for (int f = 0; f < Math.Round(seconds / Device.FrameTime) && !A.Quit; f++)
+                foreach (Device x in Devices) if (!x.Quit) x.Tick();
+        }
+        else if (step.StartsWith("key:"))
+        {
+            KeyCode key = (KeyCode)Enum.Parse(typeof(KeyCode), step.Substring(4), true);
+            d.Keys.Add(key);
+            d.Tick();
+            d.Keys.Remove(key);
+        }
+        else if (step.StartsWith("type:"))
+        {
+            string[] parts = step.Substring(5).Split(new[] { '=' }, 2);
+            d.Do(() => TypeInto(d.Find(parts[0]) ?? throw new ArgumentException("no object " + parts[0]), parts[1]));
+        }
+        else if (step == "offline") d.Reachability = NetworkReachability.NotReachable;
+        else d.Do(() => Press(d, step));
+        foreach (Device x in Devices) Report(x);
+    }
+
+    static void TypeInto(GameObject field, string text)
+    {
+        InputField input = field.GetComponent<InputField>();
+        if (input != null)
+        {
+            input.text = text;
+            if (input.textComponent != null) input.textComponent.text = text;
+        }
+        else field.GetComponent<Text>().text = text;
+    }
+
+    // A button press: a public method of the scene's main script, or of a script on the named object.
+    void Press(Device d, string step)
+    {
+        int dot = step.LastIndexOf('.');
+        IEnumerable<MonoBehaviour> targets;
+        string method = step;
+        if (dot > 0)
+        {
+            GameObject g = d.Find(step.Substring(0, dot)) ?? throw new ArgumentException("no active object " + step.Substring(0, dot));
+            targets = g.GetComponents<MonoBehaviour>();
+            method = step.Substring(dot + 1);
+        }
+        else targets = d.Objects.SelectMany(g => g.GetComponents<MonoBehaviour>()).Where(b => b is ControllerForMainMenu || b is DiceSwipeControl);
+        foreach (MonoBehaviour b in targets)
+        {
+            MethodInfo m = b.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.Instance, null, System.Type.EmptyTypes, null);
+            if (m == null) continue;
+            try { m.Invoke(b, null); }
+            catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
+            return;
+        }
+        throw new ArgumentException("no button " + step + " in scene " + d.SceneName);
+    }
+
+    // What a person would see change: the log, visible texts, panels shown or hidden, PlayerPrefs, the scene.
+    void Report(Device d)
+    {
+        string prefix = d == B ? "b: " : "";
+        for (; logged[d] < d.Log.Count; logged[d]++) Output.Add(prefix + d.Log[logged[d]]);
+        Dictionary<string, string> now = Snapshot(d), before = seen[d];
+        foreach (var kv in now)
+            if (!before.TryGetValue(kv.Key, out string old) || old != kv.Value) Output.Add(prefix + kv.Key + kv.Value);
+        foreach (var kv in before)
+            if (!now.ContainsKey(kv.Key) && kv.Key.StartsWith("pref ")) Output.Add(prefix + kv.Key + " deleted");
+        if (!before.TryGetValue("scene", out string scene) || scene != d.SceneName) Output.Add(prefix + "scene: " + d.SceneName);
+        now["scene"] = d.SceneName;
+        seen[d] = now;
+    }
+
+    static Dictionary<string, string> Snapshot(Device d)
+    {
+        var s = new Dictionary<string, string>();
+        foreach (GameObject g in d.Objects)
+        {
+            string path = Path(g);
+            Text t = g.GetComponent<Text>();
+            if (t != null && g.activeInHierarchy && t.enabled) Add(s, "text " + path, " = \"" + t.text + "\"");
+            Transform p = g.transform.parent;
+            if (p != null && p.GetComponent<Canvas>() != null) Add(s, "panel " + path, g.activeSelf ? " shown" : " hidden");
+        }
+        foreach (var p in d.Prefs) s["pref " + p.Key] = " = " + p.Value;
+        return s;
+    }
+
+    static void Add(Dictionary<string, string> s, string key, string value)
+    {
+        string k = key;
+        for (int i = 2; s.ContainsKey(k); i++) k = key + "#" + i;
+        s[k] = value;
+    }
+
+    static string Path(GameObject g)
+    {
+        return g.transform.parent == null ? g.name : Path(g.transform.parent.gameObject) + "/" + g.name;
+    }
+
+    public T Main<T>(Device d = null) where T : MonoBehaviour
+    {
+        return (d ?? A).Objects.Select(g => g.GetComponent<T>()).FirstOrDefault(t => t != null);
+    }
+
+    public string Text(string objectName, Device d = null) { return (d ?? A).Find(objectName).GetComponent<Text>().text; }
+    public int Pref(string key, Device d = null) { return (d ?? A).Prefs.TryGetValue(key, out object v) && v is int i ? i : 0; }
+}

@@ -1,0 +1,8 @@
+using UnityEngine;
+
+// In-app purchases (skeleton: the store comes with the menu's work).
+public class InAppPurchase : MonoBehaviour
+{
+	public void BuyMiniPack () { }
+	public void BuyLargePack () { }
+}

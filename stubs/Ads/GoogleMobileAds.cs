@@ -1,0 +1,32 @@
+// Stand-in for the AdMob plugin (GoogleMobileAds.Api): an interstitial is loaded once requested,
+// and showing it is logged. No real ads.
+using System.Collections.Generic;
+
+namespace GoogleMobileAds.Api
+{
+    public class AdRequest
+    {
+        public readonly List<string> TestDevices = new List<string>();
+
+        public class Builder
+        {
+            readonly AdRequest request = new AdRequest();
+            public Builder AddTestDevice(string id) { request.TestDevices.Add(id); return this; }
+            public AdRequest Build() { return request; }
+        }
+    }
+
+    public class InterstitialAd
+    {
+        readonly string adUnitId;
+        bool loaded;
+        public InterstitialAd(string adUnitId) { this.adUnitId = adUnitId; }
+        public void LoadAd(AdRequest request) { loaded = request != null; }
+        public bool IsLoaded() { return loaded; }
+        public void Show()
+        {
+            if (!loaded) return;
+            UnityEngine.Debug.Log("Interstitial shown: " + adUnitId);
+        }
+    }
+}

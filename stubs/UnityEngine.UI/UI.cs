@@ -1,0 +1,63 @@
+// Stand-in for the engine's UI (UnityEngine.UI, UnityEngine.Events, UnityEngine.EventSystems):
+// Text, Image, Button, Toggle and InputField hold their state as the scripts read and set it.
+using System;
+using System.Collections.Generic;
+using UnityEngine.Events;
+
+namespace UnityEngine.UI
+{
+    public class Graphic : Behaviour
+    {
+        public Color color = Color.white;
+    }
+
+    public class Text : Graphic
+    {
+        public string text = "";
+        public int fontSize = 14;
+    }
+
+    public class Image : Graphic
+    {
+        public Sprite sprite;
+        float fill = 1;
+        public float fillAmount { get { return fill; } set { fill = Mathf.Clamp01(value); } }
+    }
+
+    public class Selectable : Behaviour
+    {
+        public bool interactable = true;
+    }
+
+    public class Button : Selectable
+    {
+        public Button.ButtonClickedEvent onClick = new Button.ButtonClickedEvent();
+        public class ButtonClickedEvent : UnityEvent { }
+    }
+
+    public class Toggle : Selectable
+    {
+        public bool isOn;
+    }
+
+    public class InputField : Selectable
+    {
+        public string text = "";
+        public Text textComponent;
+    }
+}
+
+namespace UnityEngine.Events
+{
+    public class UnityEvent
+    {
+        readonly List<Action> listeners = new List<Action>();
+        public void AddListener(Action a) { listeners.Add(a); }
+        public void Invoke() { foreach (Action a in listeners.ToArray()) a(); }
+    }
+}
+
+namespace UnityEngine.EventSystems
+{
+    public class EventSystem : Behaviour { }
+}

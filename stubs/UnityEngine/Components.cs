@@ -1,0 +1,166 @@
+// Stand-in for the engine's built-in components (UnityEngine): Animator, AudioSource,
+// ParticleSystem, renderers and materials, Camera, Canvas, colliders, Sprite, NavMeshAgent.
+using System.Collections.Generic;
+
+namespace UnityEngine
+{
+    public sealed class Sprite : Object
+    {
+        public Sprite() { }
+        public Sprite(string name) { this.name = name; }
+    }
+
+    public sealed class AudioClip : Object { }
+
+    public class AudioSource : Behaviour
+    {
+        public float volume = 1;
+        public bool loop, mute, playOnAwake = true;
+        public AudioClip clip;
+        public bool isPlaying { get; private set; }
+        public void Play() { isPlaying = true; }
+        public void Stop() { isPlaying = false; }
+        public void Pause() { isPlaying = false; }
+        public void PlayOneShot(AudioClip c) { }
+    }
+
+    public class ParticleSystem : Component
+    {
+        public bool isPlaying { get; private set; }
+        public void Play() { isPlaying = true; }
+        public void Stop() { isPlaying = false; }
+    }
+
+    public class Material : Object
+    {
+        public Color color = Color.white;
+        readonly Dictionary<string, float> floats = new Dictionary<string, float>();
+        readonly Dictionary<string, Color> colors = new Dictionary<string, Color>();
+        public Material() { }
+        public Material(Material source)
+        {
+            name = source.name;
+            color = source.color;
+            floats = new Dictionary<string, float>(source.floats);
+            colors = new Dictionary<string, Color>(source.colors);
+        }
+        public void SetFloat(string n, float v) { floats[n] = v; }
+        public float GetFloat(string n) { return floats.TryGetValue(n, out float v) ? v : 0; }
+        public void SetColor(string n, Color c) { colors[n] = c; if (n == "_Color") color = c; }
+        public Color GetColor(string n) { return n == "_Color" ? color : colors.TryGetValue(n, out Color c) ? c : Color.clear; }
+    }
+
+    public class Renderer : Component
+    {
+        public bool enabled = true;
+        Material mat;
+        public Material material { get { return mat ?? (mat = new Material()); } set { mat = value; } }
+        public Material sharedMaterial { get { return material; } set { material = value; } }
+    }
+
+    public class MeshRenderer : Renderer { }
+    public class SkinnedMeshRenderer : Renderer { }
+
+    public class Camera : Behaviour
+    {
+        public float fieldOfView = 60;
+    }
+
+    public class Canvas : Behaviour { }
+
+    public class Collider : Component
+    {
+        public bool enabled = true, isTrigger;
+        internal virtual Vector3 Extents { get { return Vector3.zero; } }
+        internal virtual Vector3 Center { get { return Vector3.zero; } }
+
+        internal bool Overlaps(Collider o)
+        {
+            Vector3 a = transform.position + Vector3.Scale(transform.lossyScale, Center), b = o.transform.position + Vector3.Scale(o.transform.lossyScale, o.Center);
+            Vector3 ea = Abs(Vector3.Scale(transform.lossyScale, Extents)), eb = Abs(Vector3.Scale(o.transform.lossyScale, o.Extents));
+            return Mathf.Abs(a.x - b.x) <= ea.x + eb.x && Mathf.Abs(a.y - b.y) <= ea.y + eb.y && Mathf.Abs(a.z - b.z) <= ea.z + eb.z;
+        }
+
+        static Vector3 Abs(Vector3 v) { return new Vector3(Mathf.Abs(v.x), Mathf.Abs(v.y), Mathf.Abs(v.z)); }
+    }
+
+    public class BoxCollider : Collider
+    {
+        public Vector3 center, size = Vector3.one;
+        internal override Vector3 Center { get { return center; } }
+        internal override Vector3 Extents { get { return size / 2; } }
+    }
+
+    public class CapsuleCollider : Collider
+    {
+        public Vector3 center;
+        public float radius = 0.5f, height = 2;
+        internal override Vector3 Center { get { return center; } }
+        internal override Vector3 Extents { get { return new Vector3(radius, Mathf.Abs(height) / 2 < radius ? radius : height / 2, radius); } }
+    }
+
+    public class SphereCollider : Collider
+    {
+        public Vector3 center;
+        public float radius = 0.5f;
+        internal override Vector3 Center { get { return center; } }
+        internal override Vector3 Extents { get { return new Vector3(radius, radius, radius); } }
+    }
+
+    public class Collision { public GameObject gameObject; }
+
+    public struct AnimatorStateInfo
+    {
+        readonly string state;
+        internal AnimatorStateInfo(string state) { this.state = state; }
+        public bool IsName(string n) { return state == n || (state != null && state.EndsWith("." + n)); }
+    }
+
+    public class Animator : Behaviour
+    {
+        public float speed = 1;
+        string state;
+        readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
+        public void Play(string stateName) { state = stateName; }
+        public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layer) { return new AnimatorStateInfo(state); }
+        public void SetBool(string n, bool v) { parameters[n] = v; }
+        public bool GetBool(string n) { return parameters.TryGetValue(n, out object v) && (bool)v; }
+        public void SetFloat(string n, float v) { parameters[n] = v; }
+        public float GetFloat(string n) { return parameters.TryGetValue(n, out object v) ? (float)v : 0; }
+        public void SetTrigger(string n) { parameters[n] = true; }
+        public static int StringToHash(string n)
+        {
+            unchecked
+            {
+                int h = (int)2166136261;
+                foreach (char c in n) h = (h ^ c) * 16777619;
+                return h;
+            }
+        }
+    }
+}
+
+namespace UnityEngine.AI
+{
+    // Walks its object toward the destination at speed units a second while enabled.
+    public class NavMeshAgent : Behaviour
+    {
+        public float speed = 3.5f, stoppingDistance, angularSpeed = 120, acceleration = 8;
+        public bool autoBraking = true, isStopped, updateRotation = true;
+        Vector3 dest;
+        bool hasDest;
+        public Vector3 destination { get { return hasDest ? dest : transform.position; } set { dest = value; hasDest = true; } }
+        public bool SetDestination(Vector3 d) { destination = d; return true; }
+        public bool pathPending { get { return false; } }
+        public float remainingDistance { get { return hasDest ? Vector3.Distance(transform.position, dest) : 0; } }
+
+        internal override void EngineUpdate()
+        {
+            if (!hasDest || isStopped) return;
+            Vector3 pos = transform.position;
+            Vector3 next = Vector3.MoveTowards(pos, dest, speed * Time.deltaTime);
+            if (updateRotation && (next - pos).sqrMagnitude > 1e-8f) transform.rotation = Quaternion.LookRotation(new Vector3(next.x - pos.x, 0, next.z - pos.z));
+            transform.position = next;
+        }
+    }
+}
