@@ -224,13 +224,15 @@ namespace UnityEngine
         readonly IEnumerator routine;
         internal bool done;
         float resumeAt;
+        int steppedFrame = -1;
         Coroutine waitingOn;
         internal Coroutine(IEnumerator routine) { this.routine = routine; }
 
         // Runs the routine to its next yield, unless what it waits for has not come yet.
         internal void Step(MonoBehaviour owner)
         {
-            if (done || Time.time < resumeAt || (waitingOn != null && !waitingOn.done)) return;
+            if (done || Time.frameCount == steppedFrame || Time.time < resumeAt || (waitingOn != null && !waitingOn.done)) return;
+            steppedFrame = Time.frameCount;
             waitingOn = null;
             if (routine == null || !routine.MoveNext()) { done = true; owner.coroutines.Remove(this); return; }
             object y = routine.Current;
