@@ -11,7 +11,7 @@ namespace UnityEngine
     public sealed class Device
     {
         public const float FrameTime = 0.02f;
-        public static Device Current;
+        [ThreadStatic] public static Device Current;
 
         internal readonly List<GameObject> objects = new List<GameObject>();
         internal readonly List<Object> destroyQueue = new List<Object>();
