@@ -111,7 +111,7 @@ public class Runner
     // What a person would see change: the log, visible texts, panels shown or hidden, PlayerPrefs, the scene.
     void Report(Device d)
     {
-        string prefix = d == B ? "b: " : "";
+        string prefix = d.Name == "B" ? "b: " : "";
         for (; logged[d] < d.Log.Count; logged[d]++) Output.Add(prefix + d.Log[logged[d]]);
         Dictionary<string, string> now = Snapshot(d), before = seen[d];
         foreach (var kv in now)

@@ -53,11 +53,11 @@ namespace GooglePlayGames.BasicApi.Multiplayer
         public void CreateQuickGame(uint minOpponents, uint maxOpponents, uint variant, RealTimeMultiplayerListener listener)
         {
             LeaveRoom();
-            Room r = PlayGamesService.waiting.FirstOrDefault(w => w.variant == variant && w.size == minOpponents + 1);
+            Room r = PlayGamesService.Current.waiting.FirstOrDefault(w => w.variant == variant && w.size == minOpponents + 1);
             if (r == null)
             {
                 r = new Room { size = (int)minOpponents + 1, variant = variant };
-                PlayGamesService.waiting.Add(r);
+                PlayGamesService.Current.waiting.Add(r);
             }
             Join(r, listener);
         }
@@ -66,36 +66,36 @@ namespace GooglePlayGames.BasicApi.Multiplayer
         public void CreateWithInvitationScreen(uint minOpponents, uint maxOpponents, uint variant, RealTimeMultiplayerListener listener)
         {
             LeaveRoom();
-            PlayGamesPlatform invitee = PlayGamesService.signedIn.LastOrDefault(p => p != platform && p.RealTime.room == null);
+            PlayGamesPlatform invitee = PlayGamesService.Current.signedIn.LastOrDefault(p => p != platform && p.RealTime.room == null);
             if (invitee == null)
             {
                 platform.Post(() => listener.OnRoomConnected(false));
                 return;
             }
-            var r = new Room { size = (int)minOpponents + 1, variant = variant, invitationId = "invitation_" + (++PlayGamesService.invitations) };
+            var r = new Room { size = (int)minOpponents + 1, variant = variant, invitationId = "invitation_" + (++PlayGamesService.Current.invitations) };
             Join(r, listener);
             var invitation = new Invitation { InvitationId = r.invitationId, Inviter = self };
-            PlayGamesService.invited[r.invitationId] = r;
+            PlayGamesService.Current.invited[r.invitationId] = r;
             invitee.Post(() => { if (invitee.invitationDelegate != null) invitee.invitationDelegate(invitation, false); });
         }
 
         public void AcceptInvitation(string invitationId, RealTimeMultiplayerListener listener)
         {
             LeaveRoom();
-            if (!PlayGamesService.invited.TryGetValue(invitationId, out Room r))
+            if (!PlayGamesService.Current.invited.TryGetValue(invitationId, out Room r))
             {
                 platform.Post(() => listener.OnRoomConnected(false));
                 return;
             }
-            PlayGamesService.invited.Remove(invitationId);
+            PlayGamesService.Current.invited.Remove(invitationId);
             Join(r, listener);
         }
 
         // The room cannot be set up: its members hear that it failed.
         public void DeclineInvitation(string invitationId)
         {
-            if (!PlayGamesService.invited.TryGetValue(invitationId, out Room r)) return;
-            PlayGamesService.invited.Remove(invitationId);
+            if (!PlayGamesService.Current.invited.TryGetValue(invitationId, out Room r)) return;
+            PlayGamesService.Current.invited.Remove(invitationId);
             foreach (RealTimeMultiplayerClient m in r.members.ToList())
             {
                 RealTimeMultiplayerListener l = m.listener;
@@ -126,8 +126,8 @@ namespace GooglePlayGames.BasicApi.Multiplayer
             room = null;
             if (r.members.Count == 0)
             {
-                PlayGamesService.waiting.Remove(r);
-                if (r.invitationId != null) PlayGamesService.invited.Remove(r.invitationId);
+                PlayGamesService.Current.waiting.Remove(r);
+                if (r.invitationId != null) PlayGamesService.Current.invited.Remove(r.invitationId);
             }
             foreach (RealTimeMultiplayerClient m in r.members)
             {
@@ -152,7 +152,7 @@ namespace GooglePlayGames.BasicApi.Multiplayer
             self = new Participant { ParticipantId = "p_" + (r.members.Count + 1), DisplayName = platform.localUser.userName };
             r.members.Add(this);
             if (r.members.Count < r.size) return;
-            PlayGamesService.waiting.Remove(r);
+            PlayGamesService.Current.waiting.Remove(r);
             r.connected = true;
             foreach (RealTimeMultiplayerClient m in r.members)
             {

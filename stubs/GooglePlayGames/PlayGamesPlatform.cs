@@ -57,8 +57,8 @@ namespace GooglePlayGames
             bool ok = user.authenticated;
             if (ok)
             {
-                if (!PlayGamesService.boards.TryGetValue(board, out Dictionary<string, long> scores))
-                    PlayGamesService.boards[board] = scores = new Dictionary<string, long>();
+                if (!PlayGamesService.Current.boards.TryGetValue(board, out Dictionary<string, long> scores))
+                    PlayGamesService.Current.boards[board] = scores = new Dictionary<string, long>();
                 scores[user.userName] = score;
             }
             Post(() => callback(ok));
@@ -66,7 +66,7 @@ namespace GooglePlayGames
 
         public void ShowLeaderboardUI(string board)
         {
-            PlayGamesService.boards.TryGetValue(board, out Dictionary<string, long> scores);
+            PlayGamesService.Current.boards.TryGetValue(board, out Dictionary<string, long> scores);
             string list = scores == null || scores.Count == 0 ? "no scores"
                 : string.Join(", ", scores.OrderByDescending(s => s.Value).Select(s => s.Key + " " + s.Value));
             Debug.Log("Leaderboard " + board + ": " + list);
@@ -88,12 +88,12 @@ namespace GooglePlayGames
                 platform.Post(() =>
                 {
                     userName = "Player " + platform.device.Name;
-                    foreach (PlayGamesPlatform old in PlayGamesService.signedIn.Where(p => p.user.userName == userName).ToList())
+                    foreach (PlayGamesPlatform old in PlayGamesService.Current.signedIn.Where(p => p.user.userName == userName).ToList())
                     {
                         old.RealTime.LeaveRoom();
-                        PlayGamesService.signedIn.Remove(old);
+                        PlayGamesService.Current.signedIn.Remove(old);
                     }
-                    PlayGamesService.signedIn.Add(platform);
+                    PlayGamesService.Current.signedIn.Add(platform);
                     authenticated = true;
                     callback(true);
                 });
@@ -112,13 +112,17 @@ namespace GooglePlayGames
         }
     }
 
-    // The service shared by the devices of this process.
-    internal static class PlayGamesService
+    // The service shared by the devices of this process. Like the current device, it belongs to the
+    // thread that runs them, so that tests running side by side each have their own.
+    internal class PlayGamesService
     {
-        internal static readonly List<PlayGamesPlatform> signedIn = new List<PlayGamesPlatform>();
-        internal static readonly List<Room> waiting = new List<Room>();
-        internal static readonly Dictionary<string, Room> invited = new Dictionary<string, Room>();
-        internal static readonly Dictionary<string, Dictionary<string, long>> boards = new Dictionary<string, Dictionary<string, long>>();
-        internal static int invitations;
+        [ThreadStatic] static PlayGamesService current;
+        internal static PlayGamesService Current { get { return current ?? (current = new PlayGamesService()); } }
+
+        internal readonly List<PlayGamesPlatform> signedIn = new List<PlayGamesPlatform>();
+        internal readonly List<Room> waiting = new List<Room>();
+        internal readonly Dictionary<string, Room> invited = new Dictionary<string, Room>();
+        internal readonly Dictionary<string, Dictionary<string, long>> boards = new Dictionary<string, Dictionary<string, long>>();
+        internal int invitations;
     }
 }

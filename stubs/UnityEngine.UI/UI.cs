@@ -42,8 +42,10 @@ namespace UnityEngine.UI
 
     public class InputField : Selectable
     {
-        public string text = "";
+        string value = "";
         public Text textComponent;
+        // The field shows what is set in it.
+        public string text { get { return value; } set { this.value = value; if (textComponent != null) textComponent.text = value; } }
     }
 }
 
