@@ -1450,9 +1450,8 @@ public class ControllerForMainMenu : MonoBehaviour {
 			BoardAnimations [0].Play ("Board 1 animation Selected");
 			BoardAnimations [1].Play ("Board 3 animation final");
 			BoardAnimations [2].Play ("Board 2 animation Selected");
-			// This stores boardtype 1, the same value as boardThreeSelect, although the animation
-			// marks a different board as the final one.
-			PlayerPrefs.SetInt ("boardtype", 1);
+			// Board two is the random board, boardtype 2.
+			PlayerPrefs.SetInt ("boardtype", 2);
 			StartGame ();
 		}
 
