@@ -115,7 +115,7 @@ public class Runner
         for (; logged[d] < d.Log.Count; logged[d]++) Output.Add(prefix + d.Log[logged[d]]);
         Dictionary<string, string> now = Snapshot(d), before = seen[d];
         foreach (var kv in now)
-            if (!before.TryGetValue(kv.Key, out string old) || old != kv.Value) Output.Add(prefix + kv.Key + kv.Value);
+            if (before.TryGetValue(kv.Key, out string old) ? old != kv.Value : kv.Value != " hidden") Output.Add(prefix + kv.Key + kv.Value);
         foreach (var kv in before)
             if (!now.ContainsKey(kv.Key) && kv.Key.StartsWith("pref ")) Output.Add(prefix + kv.Key + " deleted");
         if (!before.TryGetValue("scene", out string scene) || scene != d.SceneName) Output.Add(prefix + "scene: " + d.SceneName);
@@ -132,10 +132,22 @@ public class Runner
             Text t = g.GetComponent<Text>();
             if (t != null && g.activeInHierarchy && t.enabled) Add(s, "text " + path, " = \"" + t.text + "\"");
             Transform p = g.transform.parent;
-            if (p != null && p.GetComponent<Canvas>() != null) Add(s, "panel " + path, g.activeSelf ? " shown" : " hidden");
+            if (p != null && p.GetComponent<Canvas>() != null) Add(s, "panel " + path, Visible(g) ? " shown" : " hidden");
         }
         foreach (var p in d.Prefs) s["pref " + p.Key] = " = " + p.Value;
         return s;
+    }
+
+    // Active, and under no canvas that is switched off.
+    static bool Visible(GameObject g)
+    {
+        if (!g.activeInHierarchy) return false;
+        for (Transform t = g.transform; t != null; t = t.parent)
+        {
+            Canvas c = t.GetComponent<Canvas>();
+            if (c != null && !c.enabled) return false;
+        }
+        return true;
     }
 
     static void Add(Dictionary<string, string> s, string key, string value)
