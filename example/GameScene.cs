@@ -326,6 +326,7 @@ public static class GameScene
         Child(bubble, name + "ShieldGlow", Vector3.zero).AddComponent<MeshRenderer>();
         GameObject blast = Child(bubble, name + "ShieldEffect", Vector3.zero);
         blast.AddComponent<MeshRenderer>();
+        blast.AddComponent<ParticleSystem>();
         blast.AddComponent<ClickOrTapToExplode>();
         blast.SetActive(false);
         shield.SetActive(false);

@@ -1,8 +1,12 @@
 // Stand-in for an effect asset's script (ClickOrTapToExplode): StartExplosion blows the shield
-// effect up and hides it (skeleton: the explosion comes with the board's work).
+// effect up (its particles burst) and hides it.
 using UnityEngine;
 
 public class ClickOrTapToExplode : MonoBehaviour
 {
-    public void StartExplosion() { }
+    public void StartExplosion()
+    {
+        GetComponent<ParticleSystem>().Play();
+        gameObject.SetActive(false);
+    }
 }

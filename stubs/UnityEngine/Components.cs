@@ -149,13 +149,18 @@ namespace UnityEngine.AI
         public bool autoBraking = true, isStopped, updateRotation = true;
         Vector3 dest;
         bool hasDest;
-        public Vector3 destination { get { return hasDest ? dest : transform.position; } set { dest = value; hasDest = true; } }
+        int destFrame, lastFrame;
+        public Vector3 destination { get { return hasDest ? dest : transform.position; } set { dest = value; hasDest = true; destFrame = Time.frameCount; } }
         public bool SetDestination(Vector3 d) { destination = d; return true; }
         public bool pathPending { get { return false; } }
         public float remainingDistance { get { return hasDest ? Vector3.Distance(transform.position, dest) : 0; } }
 
         internal override void EngineUpdate()
         {
+            // Switched off (or its object hidden) since its last frame: as in the engine, the
+            // path it had then is gone.
+            if (lastFrame > 0 && lastFrame < Time.frameCount - 1 && destFrame <= lastFrame) hasDest = false;
+            lastFrame = Time.frameCount;
             if (!hasDest || isStopped) return;
             Vector3 pos = transform.position;
             Vector3 next = Vector3.MoveTowards(pos, dest, speed * Time.deltaTime);
