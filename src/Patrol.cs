@@ -482,6 +482,7 @@ public class Patrol : MonoBehaviour
 		points = new Transform[1];
 		points[0] = cameraControllerScript.PointsToFollow[cameraControllerScript.PointsToFollow.Length-1].transform.parent.transform;
 		gameObject.transform.GetChild (0).gameObject.GetComponent<DissolveOnClick>().returncharacter();
+		cameraControllerScript.swapnow();
 
 	}
 	/// <summary>
