@@ -418,12 +418,14 @@ public partial class DiceSwipeControl : MonoBehaviour {
 
             // If P2 already stands on this slot, the slot becomes a shared P1&2 marker. The label
             // under P2 is kept in p1temp so it can be restored later.
-            if(EnemyPlacer[playerOneCurrentValue].gameObject.transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2") {
+            // The last tile has no square on the placer board, so a piece there marks none.
+            if (playerOneCurrentValue == EnemyPlacer.Length) {
+            } else if(EnemyPlacer[playerOneCurrentValue].gameObject.transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2") {
                 p1temp = playerTwoOccupied;
                 playerOneOccupiedPosition = playerOneCurrentValue;
                 playerOneOccupied = EnemyPlacer[playerOneCurrentValue].gameObject.transform.GetChild(0).gameObject.GetComponent<Text>().text;
 
-                playerTwoOccupiedPosition = playerTwoCurrentValue;
+                playerTwoOccupiedPosition = playerOneCurrentValue;
                 playerTwoOccupied = "P1";
 
                 EnemyPlacer[playerOneCurrentValue].gameObject.transform.GetChild(0).gameObject.GetComponent<Text>().text = $"P1&2";
@@ -498,12 +500,13 @@ public partial class DiceSwipeControl : MonoBehaviour {
             }
             // If P1 already stands on this slot, P2 shares it. The label under P1 is kept in
             // p2temp.
-            if (EnemyPlacer[playerTwoCurrentValue].gameObject.transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1") {
+            if (playerTwoCurrentValue == EnemyPlacer.Length) {
+            } else if (EnemyPlacer[playerTwoCurrentValue].gameObject.transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1") {
                 p2temp = playerOneOccupied;
                 playerTwoOccupiedPosition = playerTwoCurrentValue;
                 playerTwoOccupied = EnemyPlacer[playerTwoCurrentValue].gameObject.transform.GetChild(0).gameObject.GetComponent<Text>().text;
 
-                playerOneOccupiedPosition = playerOneCurrentValue;
+                playerOneOccupiedPosition = playerTwoCurrentValue;
                 playerOneOccupied = "P2";
 
 
