@@ -437,7 +437,10 @@ public partial class DiceSwipeControl : MonoBehaviour
        
         else
         {           
-            onlinePart.EnemyPlacerMultiplayer(a, b);           
+            if (PlayerPrefs.GetInt("quickgame") == 1)
+            {
+                onlinePart.EnemyPlacerMultiplayer(a, b);
+            }
             g = Instantiate(EnimesPrefab[2], EnemiesPoints[ b ].transform.position, EnemiesPoints[b].transform.rotation);
             g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[b].transform.parent;
             g.transform.parent = EnemiesPoints[b].transform.parent.gameObject.transform;

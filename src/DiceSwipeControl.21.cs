@@ -60,7 +60,7 @@ public partial class DiceSwipeControl : MonoBehaviour
             {
                 onlinePart.EnemyPlacerMultiplayer(ePrIn, eIn);
             }
-            // Prefab 2 is used for spots 93 to 97, prefab 0 for 98 and 99.
+            // Prefab 2 is used for spots 93 to 99.
             g = Instantiate(EnimesPrefab[2], EnemiesPoints[eIn].transform.position, EnemiesPoints[eIn].transform.rotation);
             // The rotater targets the spot's parent, the same object that is renamed below.
             g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[eIn].transform.parent;
@@ -355,7 +355,7 @@ public partial class DiceSwipeControl : MonoBehaviour
             {
                 onlinePart.EnemyPlacerMultiplayer(ePrIn, eIn);
             }
-            g = Instantiate(EnimesPrefab[0], EnemiesPoints[eIn].transform.position, EnemiesPoints[eIn].transform.rotation);
+            g = Instantiate(EnimesPrefab[2], EnemiesPoints[eIn].transform.position, EnemiesPoints[eIn].transform.rotation);
             g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[eIn].transform.parent;
             g.transform.parent = EnemiesPoints[eIn].transform.parent.gameObject.transform;
             EnemiesPoints[eIn].transform.parent.gameObject.name = "Aquired";
@@ -406,7 +406,7 @@ public partial class DiceSwipeControl : MonoBehaviour
             {
                 onlinePart.EnemyPlacerMultiplayer(ePrIn, eIn);
             }
-            g = Instantiate(EnimesPrefab[0], EnemiesPoints[eIn].transform.position, EnemiesPoints[eIn].transform.rotation);
+            g = Instantiate(EnimesPrefab[2], EnemiesPoints[eIn].transform.position, EnemiesPoints[eIn].transform.rotation);
             g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[eIn].transform.parent;
             g.transform.parent = EnemiesPoints[eIn].transform.parent.gameObject.transform;
             EnemiesPoints[eIn].transform.parent.gameObject.name = "Aquired";
