@@ -37,13 +37,11 @@ namespace UnityEngine.Purchasing
     public class ProductDefinition
     {
         public string id;
-        public ProductType type;
     }
 
     public class Product
     {
         public ProductDefinition definition;
-        public bool availableToPurchase = true;
     }
 
     public class ProductCollection
@@ -63,7 +61,7 @@ namespace UnityEngine.Purchasing
         public static ConfigurationBuilder Instance(IPurchasingModule module) { return new ConfigurationBuilder(); }
         public ConfigurationBuilder AddProduct(string id, ProductType type)
         {
-            products.Add(new ProductDefinition { id = id, type = type });
+            products.Add(new ProductDefinition { id = id });
             return this;
         }
     }
