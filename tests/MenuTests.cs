@@ -94,8 +94,9 @@ public class MenuTests
         Assert.True(menu.BoardAnimations[final].GetCurrentAnimatorStateInfo(0).IsName(state));
         Assert.Equal(ad, Logged(r, "Interstitial shown: menu-interstitial"));
         Assert.Equal(boardtype, r.Pref("boardtype"));
-        r.Step("wait:0.1");
+        r.Step("wait:1");
         Assert.Equal("Game", r.A.SceneName);
+        Assert.Empty(r.A.Errors);
     }
 
     [Fact]
@@ -111,6 +112,17 @@ public class MenuTests
         Assert.Equal("Owned", r.Text("ShopHeroAmount"));
         Assert.Equal(1, r.Pref("whichplayer"));
         Assert.Equal("Selected", r.Text("SelectCharacterLabel"));
+    }
+
+    [Fact]
+    public void SelectedHeroIsPlayerOneInTheGame()
+    {
+        var r = Later("hero3=1");
+        r.Steps("Shop", "shopheroNextButton", "shopheroNextButton", "CharacterSelectButton", "ShopBack", "StartGameVSComputer", "boardThreeSelect", "wait:0.1");
+        var game = r.Main<DiceSwipeControl>();
+        Assert.Same(game.TotalPLayerOne[2], game.PlayerOne);
+        Assert.True(game.PlayerOne.activeSelf);
+        Assert.False(game.TotalPLayerOne[0].activeSelf);
     }
 
     [Fact]
