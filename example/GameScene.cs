@@ -233,8 +233,8 @@ public static class GameScene
         NewLabel(game.emojiTextP2, "PlayerTwoBubbleText", "");
         game.emojiTextP2.SetActive(false);
         game.CustomChatGameObject = UiObject(chat, "CustomChat");
-        game.CustomChatGameObject.AddComponent<InputField>();
-        NewLabel(game.CustomChatGameObject, "CustomChatText", "");
+        InputField field = game.CustomChatGameObject.AddComponent<InputField>();
+        field.textComponent = NewLabel(game.CustomChatGameObject, "CustomChatText", "");
         game.CustomChatGameObject.SetActive(false);
 
         // Sounds
