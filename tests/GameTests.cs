@@ -69,7 +69,10 @@ public class GameTests
         foreach (int p in new[] { 3, 29, 49, 76, 15 }) Assert.Equal("T", r.Text("Square" + p));
         foreach (int p in new[] { 5, 20, 36, 62, 90, 45, 80 }) Assert.Equal("E", r.Text("Square" + p));
         Assert.Equal("DesertEnemy(Clone)", Tile(g, 45).GetChild(6).name);
-        Assert.Equal("SnowEnemy(Clone)", Tile(g, 80).GetChild(6).name);
+        r.A.Tick();
+        Transform snowman = Tile(g, 80).GetChild(6);
+        Assert.Equal("SnowEnemy(Clone)", snowman.name);
+        Assert.True(Vector3.Dot(snowman.forward, (Tile(g, 80).position - snowman.position).normalized) > 0.99f);   // it faces its tile
         Assert.Equal(5, g.TeleportParticles.Count(p => p.activeSelf));
         Assert.Equal(g.totalNumberOfShields, g.Shields.Count(s => s.activeSelf));
         Assert.True(g.playerTwoAuto.isOn);
