@@ -46,13 +46,27 @@ namespace UnityEngine
         public void AddScene(string sceneName, Action build) { scenes[sceneName] = build; }
 
         public IEnumerable<GameObject> Objects { get { return objects.Where(g => !g.destroyed); } }
-        internal IEnumerable<GameObject> Active() { return objects.Where(g => !g.destroyed && g.activeInHierarchy).ToList(); }
+        // What is live changes only when objects come, go, move or switch; the lists are kept till then.
+        internal int version;
+        int activeVersion = -1, behavioursVersion = -1;
+        List<GameObject> active;
+        List<MonoBehaviour> activeBehaviours, allBehaviours;
+
+        internal List<GameObject> Active()
+        {
+            if (activeVersion != version)
+            {
+                active = objects.Where(g => !g.destroyed && g.activeInHierarchy).ToList();
+                activeVersion = version;
+            }
+            return active;
+        }
         public GameObject Find(string n) { return Active().FirstOrDefault(g => g.name == n); }
 
         // Marks an object tree as a prefab: kept out of the scene, found by nobody, only copied.
         public static GameObject Prefab(GameObject root)
         {
-            foreach (GameObject g in Tree(root)) { g.prefab = true; g.device.objects.Remove(g); }
+            foreach (GameObject g in Tree(root)) { g.prefab = true; g.device.objects.Remove(g); g.device.version++; }
             return root;
         }
 
@@ -143,7 +157,7 @@ namespace UnityEngine
             foreach (Object o in destroyQueue.ToList())
             {
                 if (o is GameObject g) DestroyNow(g);
-                else if (o is Component c && !c.destroyed) { c.destroyed = true; c.gameObject.components.Remove(c); }
+                else if (o is Component c && !c.destroyed) { c.destroyed = true; c.gameObject.components.Remove(c); version++; }
             }
             destroyQueue.Clear();
             if (pendingScene != null)
@@ -163,12 +177,19 @@ namespace UnityEngine
                 g.destroyed = true;
                 foreach (Component c in g.components) c.destroyed = true;
                 objects.Remove(g);
+                version++;
             }
         }
 
         List<MonoBehaviour> Behaviours(bool activeOnly)
         {
-            return (activeOnly ? Active() : Objects.ToList()).SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
+            if (behavioursVersion != version)
+            {
+                activeBehaviours = Active().SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
+                allBehaviours = Objects.SelectMany(g => g.components.OfType<MonoBehaviour>()).ToList();
+                behavioursVersion = version;
+            }
+            return activeOnly ? activeBehaviours : allBehaviours;
         }
 
         // A script's exception is logged, as the engine does, and the frame goes on.
@@ -251,6 +272,7 @@ namespace UnityEngine
             map[src.transform] = g.transform;
             g.tag = src.tag;
             g.active = src.active;
+            version++;
             if (parent != null) g.transform.SetParent(parent, false);
             g.transform.localPosition = src.transform.localPosition;
             g.transform.localRotation = src.transform.localRotation;
@@ -263,6 +285,7 @@ namespace UnityEngine
                     var nc = (Component)Activator.CreateInstance(c.GetType());
                     nc.gameObject = g;
                     g.components.Add(nc);
+                    version++;
                     map[c] = nc;
                 }
             foreach (Transform child in src.transform.children) CopyTree(child.gameObject, g.transform, map);

@@ -71,7 +71,7 @@ namespace UnityEngine
             transform = types.Contains(typeof(RectTransform)) ? new RectTransform() : new Transform();
             transform.gameObject = this;
             components.Add(transform);
-            if (device != null) device.objects.Add(this);
+            if (device != null) { device.objects.Add(this); device.version++; }
             foreach (Type t in types.Where(t => !typeof(Transform).IsAssignableFrom(t))) AddComponent(t);
         }
 
@@ -88,6 +88,7 @@ namespace UnityEngine
             if (active == value) return;
             bool was = activeInHierarchy;
             active = value;
+            device.version++;
             if (!was && activeInHierarchy) device.Activated(this);
             if (was && !activeInHierarchy) device.Deactivated(this);
         }
@@ -98,6 +99,7 @@ namespace UnityEngine
             Component c = (Component)Activator.CreateInstance(type);
             c.gameObject = this;
             components.Add(c);
+            device.version++;
             device.Added(c);
             return c;
         }
@@ -265,6 +267,7 @@ namespace UnityEngine
             if (parentT != null) parentT.children.Remove(this);
             parentT = p;
             if (p != null) p.children.Add(this);
+            if (gameObject.device != null) gameObject.device.version++;
             if (worldPositionStays) { position = pos; rotation = rot; }
             Device d = gameObject.device;
             if (d != null && !was && gameObject.activeInHierarchy) d.Activated(gameObject);
