@@ -108,14 +108,14 @@ public class Runner
         throw new ArgumentException("no button " + step + " in scene " + d.SceneName);
     }
 
-    // What a person would see change: the log, visible texts, panels shown or hidden, PlayerPrefs, the scene.
+    // What a person would see change: the log, texts, panels shown or hidden, PlayerPrefs, the scene.
     void Report(Device d)
     {
         string prefix = d == B ? "b: " : "";
         for (; logged[d] < d.Log.Count; logged[d]++) Output.Add(prefix + d.Log[logged[d]]);
         Dictionary<string, string> now = Snapshot(d), before = seen[d];
         foreach (var kv in now)
-            if (before.TryGetValue(kv.Key, out string old) ? old != kv.Value : kv.Value != " hidden") Output.Add(prefix + kv.Key + kv.Value);
+            if (before.TryGetValue(kv.Key, out string old) ? old != kv.Value : kv.Value != " hidden" && kv.Value != " = \"\"") Output.Add(prefix + kv.Key + kv.Value);
         foreach (var kv in before)
             if (!now.ContainsKey(kv.Key) && kv.Key.StartsWith("pref ")) Output.Add(prefix + kv.Key + " deleted");
         if (!before.TryGetValue("scene", out string scene) || scene != d.SceneName) Output.Add(prefix + "scene: " + d.SceneName);
@@ -130,7 +130,7 @@ public class Runner
         {
             string path = Path(g);
             Text t = g.GetComponent<Text>();
-            if (t != null && g.activeInHierarchy && t.enabled) Add(s, "text " + path, " = \"" + t.text + "\"");
+            if (t != null) Add(s, "text " + path, " = \"" + t.text + "\"");
             Transform p = g.transform.parent;
             if (p != null && p.GetComponent<Canvas>() != null) Add(s, "panel " + path, Visible(g) ? " shown" : " hidden");
         }
