@@ -96,10 +96,12 @@ public class OnlineTests
         Assert.True(a.PlayerOneMultiplayerStoper.activeSelf && a.PlayerTwoMultiplayerStoper.activeSelf);
         Assert.False(b.PlayerTwoMultiplayerStoper.activeSelf);
 
-        r.Steps("b:toggelhelperp2", "wait:5");
+        r.Steps("b:toggelhelperp2", "wait:15");
         Assert.Equal(a.diceCount, b.diceCount);
         Assert.True(b.playerTwoCurrentValue > 1);
         Assert.Equal(b.playerTwoCurrentValue, a.playerTwoCurrentValue);
+        Assert.Equal(1, a.PlayerTurnUI);
+        Assert.Equal(1, b.PlayerTurnUI);
     }
 
     [Fact]
