@@ -8,14 +8,11 @@ using Xunit;
 public class OnlineTests
 {
     // Both devices ask for a quick game (A at a stake of 500, B at 100) and their boards start.
-    static Runner Paired(bool bFirst = false)
+    static Runner Paired()
     {
         var r = new Runner(seed: 1);
-        string[] a = { "CloseDailyBonus", "createQuickgame", "morebet", "ChooseBetDone" };
-        string[] b = { "b:CloseDailyBonus", "b:createQuickgame", "b:ChooseBetDone" };
-        r.Steps(bFirst ? b : a);
-        r.Steps(bFirst ? a : b);
-        r.Step("wait:1");
+        r.Steps("CloseDailyBonus", "createQuickgame", "morebet", "ChooseBetDone");
+        r.Steps("b:CloseDailyBonus", "b:createQuickgame", "b:ChooseBetDone", "wait:1");
         return r;
     }
 
@@ -185,12 +182,12 @@ public class OnlineTests
         var r = new Runner(seed: 1);
         r.Steps("b:CloseDailyBonus", "b:createQuickgame", "b:ChooseBetDone", "CloseDailyBonus", "createQuickgame", "ChooseBetDone");
         r.A.Run(2);
-        DiceSwipeControl a = r.Main<DiceSwipeControl>(), b = null;
+        DiceSwipeControl a = r.Main<DiceSwipeControl>();
         Assert.True(a.PleaseWaitToLoad.activeSelf);
         r.A.Do(() => Assert.Equal(0f, Time.timeScale));
 
         r.Step("wait:0.1");
-        b = r.Main<DiceSwipeControl>(r.B);
+        DiceSwipeControl b = r.Main<DiceSwipeControl>(r.B);
         Assert.False(a.PleaseWaitToLoad.activeSelf || b.PleaseWaitToLoad.activeSelf);
         // The players are numbered by the room: B asked first, so B holds player one.
         Assert.Equal(1, b.playerNumber);
