@@ -1,8 +1,5 @@
-// Stand-in for the engine's UI (UnityEngine.UI, UnityEngine.Events, UnityEngine.EventSystems):
+// Stand-in for the engine's UI (UnityEngine.UI, UnityEngine.EventSystems):
 // Text, Image, Button, Toggle and InputField hold their state as the scripts read and set it.
-using System;
-using System.Collections.Generic;
-using UnityEngine.Events;
 
 namespace UnityEngine.UI
 {
@@ -14,7 +11,6 @@ namespace UnityEngine.UI
     public class Text : Graphic
     {
         public string text = "";
-        public int fontSize = 14;
     }
 
     public class Image : Graphic
@@ -31,8 +27,6 @@ namespace UnityEngine.UI
 
     public class Button : Selectable
     {
-        public Button.ButtonClickedEvent onClick = new Button.ButtonClickedEvent();
-        public class ButtonClickedEvent : UnityEvent { }
     }
 
     public class Toggle : Selectable
@@ -44,16 +38,6 @@ namespace UnityEngine.UI
     {
         public string text = "";
         public Text textComponent;
-    }
-}
-
-namespace UnityEngine.Events
-{
-    public class UnityEvent
-    {
-        readonly List<Action> listeners = new List<Action>();
-        public void AddListener(Action a) { listeners.Add(a); }
-        public void Invoke() { foreach (Action a in listeners.ToArray()) a(); }
     }
 }
 

@@ -10,18 +10,13 @@ namespace UnityEngine
         public Sprite(string name) { this.name = name; }
     }
 
-    public sealed class AudioClip : Object { }
-
     public class AudioSource : Behaviour
     {
         public float volume = 1;
-        public bool loop, mute, playOnAwake = true;
-        public AudioClip clip;
         public bool isPlaying { get; private set; }
         public void Play() { isPlaying = true; }
         public void Stop() { isPlaying = false; }
         public void Pause() { isPlaying = false; }
-        public void PlayOneShot(AudioClip c) { }
     }
 
     public class ParticleSystem : Component
@@ -55,7 +50,6 @@ namespace UnityEngine
         public bool enabled = true;
         Material mat;
         public Material material { get { return mat ?? (mat = new Material()); } set { mat = value; } }
-        public Material sharedMaterial { get { return material; } set { material = value; } }
     }
 
     public class MeshRenderer : Renderer { }
@@ -63,7 +57,6 @@ namespace UnityEngine
 
     public class Camera : Behaviour
     {
-        public float fieldOfView = 60;
     }
 
     public class Canvas : Behaviour { }
@@ -99,14 +92,6 @@ namespace UnityEngine
         internal override Vector3 Extents { get { return new Vector3(radius, Mathf.Abs(height) / 2 < radius ? radius : height / 2, radius); } }
     }
 
-    public class SphereCollider : Collider
-    {
-        public Vector3 center;
-        public float radius = 0.5f;
-        internal override Vector3 Center { get { return center; } }
-        internal override Vector3 Extents { get { return new Vector3(radius, radius, radius); } }
-    }
-
     public class Collision { public GameObject gameObject; }
 
     public struct AnimatorStateInfo
@@ -124,10 +109,8 @@ namespace UnityEngine
         public void Play(string stateName) { state = stateName; }
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layer) { return new AnimatorStateInfo(state); }
         public void SetBool(string n, bool v) { parameters[n] = v; }
-        public bool GetBool(string n) { return parameters.TryGetValue(n, out object v) && (bool)v; }
         public void SetFloat(string n, float v) { parameters[n] = v; }
         public float GetFloat(string n) { return parameters.TryGetValue(n, out object v) ? (float)v : 0; }
-        public void SetTrigger(string n) { parameters[n] = true; }
         public static int StringToHash(string n)
         {
             unchecked
@@ -145,13 +128,11 @@ namespace UnityEngine.AI
     // Walks its object toward the destination at speed units a second while enabled.
     public class NavMeshAgent : Behaviour
     {
-        public float speed = 3.5f, stoppingDistance, angularSpeed = 120, acceleration = 8;
-        public bool autoBraking = true, isStopped, updateRotation = true;
+        public float speed = 3.5f;
         Vector3 dest;
         bool hasDest;
         int destFrame, lastFrame;
         public Vector3 destination { get { return hasDest ? dest : transform.position; } set { dest = value; hasDest = true; destFrame = Time.frameCount; } }
-        public bool SetDestination(Vector3 d) { destination = d; return true; }
         public bool pathPending { get { return false; } }
         public float remainingDistance { get { return hasDest ? Vector3.Distance(transform.position, dest) : 0; } }
 
@@ -161,10 +142,10 @@ namespace UnityEngine.AI
             // path it had then is gone.
             if (lastFrame > 0 && lastFrame < Time.frameCount - 1 && destFrame <= lastFrame) hasDest = false;
             lastFrame = Time.frameCount;
-            if (!hasDest || isStopped) return;
+            if (!hasDest) return;
             Vector3 pos = transform.position;
             Vector3 next = Vector3.MoveTowards(pos, dest, speed * Time.deltaTime);
-            if (updateRotation && (next - pos).sqrMagnitude > 1e-8f) transform.rotation = Quaternion.LookRotation(new Vector3(next.x - pos.x, 0, next.z - pos.z));
+            if ((next - pos).sqrMagnitude > 1e-8f) transform.rotation = Quaternion.LookRotation(new Vector3(next.x - pos.x, 0, next.z - pos.z));
             transform.position = next;
         }
     }

@@ -106,17 +106,6 @@ namespace UnityEngine
 
         public T GetComponent<T>() { return components.OfType<T>().FirstOrDefault(); }
         public T[] GetComponents<T>() { return components.OfType<T>().ToArray(); }
-        public T GetComponentInChildren<T>()
-        {
-            T own = GetComponent<T>();
-            if (own != null) return own;
-            foreach (Transform c in transform.children)
-            {
-                T t = c.gameObject.GetComponentInChildren<T>();
-                if (t != null) return t;
-            }
-            return default(T);
-        }
 
         public void SendMessage(string method) { SendMessage(method, null); }
         public void SendMessage(string method, object value)
@@ -127,8 +116,6 @@ namespace UnityEngine
 
         public static GameObject Find(string name) { return Device.Current.Find(name); }
         public static GameObject FindGameObjectWithTag(string tag) { return Device.Current.Active().FirstOrDefault(g => g.tag == tag); }
-        public static GameObject FindWithTag(string tag) { return FindGameObjectWithTag(tag); }
-        public static GameObject[] FindGameObjectsWithTag(string tag) { return Device.Current.Active().Where(g => g.tag == tag).ToArray(); }
     }
 
     public class Component : Object
@@ -139,7 +126,6 @@ namespace UnityEngine
         public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
         public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
         public T[] GetComponents<T>() { return gameObject.GetComponents<T>(); }
-        public T GetComponentInChildren<T>() { return gameObject.GetComponentInChildren<T>(); }
         public bool CompareTag(string t) { return gameObject.tag == t; }
         public void SendMessage(string method) { gameObject.SendMessage(method); }
         public void SendMessage(string method, object value) { gameObject.SendMessage(method, value); }
@@ -189,7 +175,6 @@ namespace UnityEngine
         }
         public void CancelInvoke() { invokes.Clear(); }
         public void CancelInvoke(string method) { invokes.RemoveAll(i => i.method == method); }
-        public bool IsInvoking(string method) { return invokes.Any(i => i.method == method); }
 
         public Coroutine StartCoroutine(IEnumerator routine)
         {
@@ -199,10 +184,7 @@ namespace UnityEngine
             return c;
         }
         public Coroutine StartCoroutine(string method) { return StartCoroutine((IEnumerator)Call(method)); }
-        public void StopCoroutine(Coroutine c) { if (c != null) { c.done = true; coroutines.Remove(c); } }
         public void StopAllCoroutines() { foreach (Coroutine c in coroutines) c.done = true; coroutines.Clear(); }
-
-        public static void print(object message) { Debug.Log(message); }
     }
 
     internal sealed class Invocation
@@ -307,7 +289,6 @@ namespace UnityEngine
         }
 
         public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
-        public Vector3 localEulerAngles { get { return localRot.eulerAngles; } set { localRot = Quaternion.Euler(value); } }
         public Vector3 forward { get { return rotation * Vector3.forward; } }
 
         public void LookAt(Transform target) { LookAt(target.position); }
@@ -316,12 +297,10 @@ namespace UnityEngine
             Vector3 d = point - position;
             if (d.sqrMagnitude > 0) rotation = Quaternion.LookRotation(d);
         }
-        public void Translate(Vector3 v) { position += rotation * v; }
-        public void Rotate(Vector3 euler) { localRot = localRot * Quaternion.Euler(euler); }
     }
 
     public sealed class RectTransform : Transform
     {
-        public Vector2 anchorMin, anchorMax = Vector2.one, sizeDelta, anchoredPosition, pivot = new Vector2(0.5f, 0.5f);
+        public Vector2 anchorMin, anchorMax = Vector2.one, sizeDelta;
     }
 }

@@ -8,7 +8,6 @@ namespace UnityEngine
     public static class Time
     {
         public static float deltaTime { get { return Device.FrameTime * Device.Current.timeScale; } }
-        public static float unscaledDeltaTime { get { return Device.FrameTime; } }
         public static float time { get { return Device.Current.time; } }
         public static int frameCount { get { return Device.Current.frameCount; } }
         public static float timeScale { get { return Device.Current.timeScale; } set { Device.Current.timeScale = value; } }
@@ -19,32 +18,23 @@ namespace UnityEngine
         static Dictionary<string, object> Store { get { return Device.Current.Prefs; } }
         public static int GetInt(string key) { return GetInt(key, 0); }
         public static int GetInt(string key, int defaultValue) { return Store.TryGetValue(key, out object v) && v is int i ? i : defaultValue; }
-        public static float GetFloat(string key, float defaultValue = 0) { return Store.TryGetValue(key, out object v) && v is float f ? f : defaultValue; }
         public static string GetString(string key) { return GetString(key, ""); }
         public static string GetString(string key, string defaultValue) { return Store.TryGetValue(key, out object v) && v is string s ? s : defaultValue; }
         public static void SetInt(string key, int value) { Store[key] = value; }
-        public static void SetFloat(string key, float value) { Store[key] = value; }
         public static void SetString(string key, string value) { Store[key] = value; }
-        public static bool HasKey(string key) { return Store.ContainsKey(key); }
-        public static void DeleteKey(string key) { Store.Remove(key); }
         public static void DeleteAll() { Store.Clear(); }
-        public static void Save() { }
     }
 
     public static class Debug
     {
         public static void Log(object message) { Device.Current.Log.Add(message == null ? "Null" : message.ToString()); }
-        public static void LogWarning(object message) { Log(message); }
-        public static void LogError(object message) { Log(message); }
     }
 
     public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
-    public enum RuntimePlatform { Android, IPhonePlayer }
 
     public static class Application
     {
         public static NetworkReachability internetReachability { get { return Device.Current.Reachability; } }
-        public static RuntimePlatform platform { get { return RuntimePlatform.Android; } }
         // Ends the device's run.
         public static void Quit() { Device.Current.Quit = true; Debug.Log("Application.Quit"); }
     }
@@ -70,7 +60,6 @@ namespace UnityEngine
     public class Event
     {
         public EventType type;
-        public Vector2 delta;
         public static Event current { get; internal set; }
     }
 
@@ -80,8 +69,6 @@ namespace UnityEngine
     public sealed class SpaceAttribute : Attribute { public SpaceAttribute(float height) { } public SpaceAttribute() { } }
     [AttributeUsage(AttributeTargets.Field)]
     public sealed class HideInInspector : Attribute { }
-    [AttributeUsage(AttributeTargets.Field)]
-    public sealed class SerializeField : Attribute { }
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class AddComponentMenu : Attribute { public AddComponentMenu(string menuName) { } }
 }
@@ -92,12 +79,5 @@ namespace UnityEngine.SceneManagement
     {
         // As in the engine, the scene changes at the end of the frame.
         public static void LoadScene(string sceneName) { Device.Current.pendingScene = sceneName; }
-        public static Scene GetActiveScene() { return new Scene(Device.Current.SceneName); }
-    }
-
-    public struct Scene
-    {
-        public string name;
-        public Scene(string name) { this.name = name; }
     }
 }
