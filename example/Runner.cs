@@ -66,10 +66,11 @@ public class Runner
         else if (step.StartsWith("type:"))
         {
             string[] parts = step.Substring(5).Split(new[] { '=' }, 2);
-            d.Do(() => TypeInto(d.Find(parts[0]) ?? throw new ArgumentException("no object " + parts[0]), parts[1]));
+            GameObject field = d.Find(parts[0]) ?? throw new ArgumentException("no active object " + parts[0]);
+            d.Do(() => TypeInto(field, parts[1]));
         }
         else if (step == "offline") d.Reachability = NetworkReachability.NotReachable;
-        else d.Do(() => Press(d, step));
+        else Press(d, step);
         foreach (Device x in Devices) Report(x);
     }
 
@@ -84,28 +85,33 @@ public class Runner
         else field.GetComponent<Text>().text = text;
     }
 
-    // A button press: a public method of the scene's main script, or of a script on the named object.
+    // A button press: a public method of the scene's main script, or of a script on the named object,
+    // and the others the scene joins to the same button.
     void Press(Device d, string step)
     {
         int dot = step.LastIndexOf('.');
-        IEnumerable<MonoBehaviour> targets;
-        string method = step;
-        if (dot > 0)
-        {
-            GameObject g = d.Find(step.Substring(0, dot)) ?? throw new ArgumentException("no active object " + step.Substring(0, dot));
-            targets = g.GetComponents<MonoBehaviour>();
-            method = step.Substring(dot + 1);
-        }
-        else targets = d.Objects.SelectMany(g => g.GetComponents<MonoBehaviour>()).Where(b => b is ControllerForMainMenu || b is DiceSwipeControl);
-        foreach (MonoBehaviour b in targets)
-        {
-            MethodInfo m = b.GetType().GetMethod(method, BindingFlags.Public | BindingFlags.Instance, null, System.Type.EmptyTypes, null);
-            if (m == null) continue;
-            try { m.Invoke(b, null); }
-            catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
-            return;
-        }
-        throw new ArgumentException("no button " + step + " in scene " + d.SceneName);
+        string method = dot > 0 ? step.Substring(dot + 1) : step;
+        GameObject named = dot > 0 ? d.Find(step.Substring(0, dot)) : null;
+        if (dot > 0 && named == null) throw new ArgumentException("no active object " + step.Substring(0, dot));
+        IEnumerable<MonoBehaviour> targets = named != null ? named.GetComponents<MonoBehaviour>()
+            : d.Objects.SelectMany(g => g.GetComponents<MonoBehaviour>()).Where(b => b is ControllerForMainMenu || b is DiceSwipeControl);
+        string[] methods = Scenes.Buttons.TryGetValue(method, out string[] joined) ? joined : new[] { method };
+        var calls = new List<Action>();
+        foreach (string name in methods)
+            foreach (MonoBehaviour b in targets)
+            {
+                MethodInfo m = b.GetType().GetMethod(name, BindingFlags.Public | BindingFlags.Instance, null, System.Type.EmptyTypes, null);
+                if (m == null) continue;
+                calls.Add(() => m.Invoke(b, null));
+                break;
+            }
+        if (calls.Count == 0) throw new ArgumentException("no button " + step + " in scene " + d.SceneName);
+        foreach (Action call in calls)
+            d.Do(() =>
+            {
+                try { call(); }
+                catch (TargetInvocationException e) { System.Runtime.ExceptionServices.ExceptionDispatchInfo.Capture(e.InnerException).Throw(); }
+            });
     }
 
     // What a person would see change: the log, texts, panels shown or hidden, PlayerPrefs, the scene.

@@ -107,7 +107,7 @@ public class OnlineTests
         var r = Paired();
         DiceSwipeControl b = r.Main<DiceSwipeControl>(r.B);
 
-        r.Steps("PlaceEnemyopner", "PlacingEnemies40", "Player1.useShield", "Player1.shieldusemultiplayer", "emojiThree", "wait:0.1");
+        r.Steps("PlaceEnemyopner", "PlacingEnemies40", "Player1.useShield", "emojiThree", "wait:0.1");
         Assert.Equal("E", b.EnemyPlacer[40].transform.GetChild(0).GetComponent<Text>().text);
         Assert.Equal(1, b.PlayerOneEnemyPlacerAmount);
         Assert.Equal(1, b.playerOneMoverScript.numberofShield);
