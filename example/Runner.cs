@@ -43,13 +43,13 @@ public class Runner
     public void Step(string step)
     {
         Device d = A;
+        Output.Add(step.StartsWith("b:") ? "b> " + step.Substring(2) : "> " + step);
         if (step.StartsWith("b:"))
         {
             if (B == null) B = Start(seed + 1, "B", "MainMenu", null);
             d = B;
             step = step.Substring(2);
         }
-        Output.Add((d == B ? "b> " : "> ") + step);
         if (step.StartsWith("wait:"))
         {
             float seconds = float.Parse(step.Substring(5), CultureInfo.InvariantCulture);
