@@ -198,8 +198,6 @@ public static class GameScene
 
         // Pause menu, loading and the wait screen
         game.PauseMenu = UiObject(ui, "PauseMenu");
-        NewButton(game.PauseMenu, "ResumeButton");
-        NewButton(game.PauseMenu, "BackButton");
         game.PauseMenu.SetActive(false);
         game.Loading = UiObject(ui, "Loading");
         game.Loading.AddComponent<LoadLevelOnClick>().levelName = "MainMenu";

@@ -5,6 +5,7 @@ using System.Linq;
 using System.Reflection;
 using UnityEngine;
 using UnityEngine.UI;
+using GooglePlayGames;
 
 // Does the engine's part for the example and the tests: starts a device in a scene, takes the
 // steps (buttons, waits, keys, typing, the network, a second device) and reports after each what
@@ -20,6 +21,7 @@ public class Runner
     public Runner(int seed = 0, string scene = "MainMenu", IDictionary<string, string> prefs = null)
     {
         this.seed = seed;
+        PlayGamesService.Start();
         A = Start(seed, "A", scene, prefs);
     }
 

@@ -51,6 +51,8 @@ public class GPCDemo : MonoBehaviour, RealTimeMultiplayerListener
 			if (success) {
 				// The menu shows this name in its user name field.
 				PlayerPrefs.SetString ("username", PlayGamesPlatform.Instance.localUser.userName);
+				if (control != null)
+					control.UserName.text = PlayGamesPlatform.Instance.localUser.userName;
 				Debug.Log ("Signed in as " + PlayGamesPlatform.Instance.localUser.userName);
 			}
 		});

@@ -48,11 +48,6 @@ public class InAppPurchase : MonoBehaviour, IStoreListener
 		m_StoreController = controller;
 	}
 
-	public void OnInitializeFailed (InitializationFailureReason error)
-	{
-		Debug.Log ("OnInitializeFailed InitializationFailureReason:" + error);
-	}
-
 	// The mini pack ($0.99) gives 5000 coins and 20 gems, the large pack ($2.99) 20000 coins and 100 gems.
 	public PurchaseProcessingResult ProcessPurchase (PurchaseEventArgs args)
 	{

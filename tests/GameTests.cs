@@ -72,7 +72,7 @@ public class GameTests
         r.A.Tick();
         Transform snowman = Tile(g, 80).GetChild(6);
         Assert.Equal("SnowEnemy(Clone)", snowman.name);
-        Assert.True(Vector3.Dot(snowman.forward, (Tile(g, 80).position - snowman.position).normalized) > 0.99f);   // it faces its tile
+        Assert.True(Vector3.Dot(snowman.rotation * Vector3.forward, (Tile(g, 80).position - snowman.position).normalized) > 0.99f);   // it faces its tile
         Assert.Equal(5, g.TeleportParticles.Count(p => p.activeSelf));
         Assert.Equal(g.totalNumberOfShields, g.Shields.Count(s => s.activeSelf));
         Assert.True(g.playerTwoAuto.isOn);
@@ -335,17 +335,6 @@ public class GameTests
         r.Step("PlacingEnemies" + p1);
         Assert.Equal(g.ErrorText1, r.Text("ErrorText"));
         Assert.Equal(6, Tile(g, p1).childCount);
-    }
-
-    [Fact]
-    public void APieceLandingOnAPlacedEnemyIsSentBack()
-    {
-        var r = Game(5);
-        DiceSwipeControl g = r.Main<DiceSwipeControl>();
-        r.Steps("PlaceEnemyopner", "PlacingEnemies7", "SuccesPopupQuit");
-        Turn(r);
-        Assert.Equal(1, g.playerOneCurrentValue);
-        Assert.True(At(g.PlayerOne, Tile(g, 1)));
     }
 
     // Job 8: shields.

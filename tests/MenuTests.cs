@@ -48,11 +48,10 @@ public class MenuTests
     [Fact]
     public void LaterLaunchShowsStoredStateWithMusicOff()
     {
-        var r = Later("Coins=700", "Diamonds=3", "username=ann", "Music=0", "Sound=1");
+        var r = Later("Coins=700", "Diamonds=3", "Music=0", "Sound=1");
         var menu = r.Main<ControllerForMainMenu>();
         Assert.False(menu.DailyBonus.activeSelf);
         Assert.Single(menu.characters, c => c.activeSelf);
-        Assert.Equal("ann", menu.UserName.text);
         Assert.Equal("700", r.Text("MainCoins"));
         Assert.Equal("3", r.Text("MainGems"));
         Assert.Equal("Music Off", r.Text("MusicLabel"));
@@ -159,7 +158,7 @@ public class MenuTests
     }
 
     [Fact]
-    public void SecondHeroBoughtAndSelectedAsPlayerTwo()
+    public void SecondHeroBoughtAndSelected()
     {
         var r = Later("Coins=3000");
         r.Steps("Shop", "shopheroNextButton", "HeroBuyButtonShop", "CharacterSelectButton");

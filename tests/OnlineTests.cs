@@ -28,6 +28,7 @@ public class OnlineTests
         var menu = r.Main<ControllerForMainMenu>();
         Assert.True(menu.PlayOnlineButton.activeSelf && menu.highscore.activeSelf);
         Assert.Equal("Player A", r.A.Prefs["username"]);
+        Assert.Equal("Player A", menu.UserName.text);
 
         // The menu loaded again (back from a game) keeps the one controller and reads the name.
         r.A.LoadScene("MainMenu");

@@ -20,11 +20,9 @@ namespace UnityEngine.Advertisements
             Device.Current.Services[Key] = gameId;
         }
 
-        public static bool IsReady() { return IsReady("video"); }
         public static bool IsReady(string placementId) { return Device.Current.Services.ContainsKey(Key); }
 
         public static void Show() { Show("video", null); }
-        public static void Show(string placementId) { Show(placementId, null); }
         public static void Show(string placementId, ShowOptions options)
         {
             if (!IsReady(placementId))

@@ -1,17 +1,14 @@
 // Stand-in for the AdMob plugin (GoogleMobileAds.Api): an interstitial is loaded once requested,
 // and showing it is logged. No real ads.
-using System.Collections.Generic;
 
 namespace GoogleMobileAds.Api
 {
     public class AdRequest
     {
-        public readonly List<string> TestDevices = new List<string>();
-
         public class Builder
         {
             readonly AdRequest request = new AdRequest();
-            public Builder AddTestDevice(string id) { request.TestDevices.Add(id); return this; }
+            public Builder AddTestDevice(string id) { return this; }
             public AdRequest Build() { return request; }
         }
     }

@@ -114,10 +114,14 @@ namespace GooglePlayGames
 
     // The service shared by the devices of this process. Like the current device, it belongs to the
     // thread that runs them, so that tests running side by side each have their own.
-    internal class PlayGamesService
+    public class PlayGamesService
     {
         [ThreadStatic] static PlayGamesService current;
         internal static PlayGamesService Current { get { return current ?? (current = new PlayGamesService()); } }
+
+        // Host API: the devices started from now on share a new service (the example and each test
+        // start one), so that none meets a device left from an earlier run.
+        public static void Start() { current = new PlayGamesService(); }
 
         internal readonly List<PlayGamesPlatform> signedIn = new List<PlayGamesPlatform>();
         internal readonly List<Room> waiting = new List<Room>();

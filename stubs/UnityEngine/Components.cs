@@ -16,7 +16,6 @@ namespace UnityEngine
         public bool isPlaying { get; private set; }
         public void Play() { isPlaying = true; }
         public void Stop() { isPlaying = false; }
-        public void Pause() { isPlaying = false; }
     }
 
     public class ParticleSystem : Component
@@ -42,7 +41,6 @@ namespace UnityEngine
         public void SetFloat(string n, float v) { floats[n] = v; }
         public float GetFloat(string n) { return floats.TryGetValue(n, out float v) ? v : 0; }
         public void SetColor(string n, Color c) { colors[n] = c; if (n == "_Color") color = c; }
-        public Color GetColor(string n) { return n == "_Color" ? color : colors.TryGetValue(n, out Color c) ? c : Color.clear; }
     }
 
     public class Renderer : Component
@@ -103,14 +101,12 @@ namespace UnityEngine
 
     public class Animator : Behaviour
     {
-        public float speed = 1;
         string state;
         readonly Dictionary<string, object> parameters = new Dictionary<string, object>();
         public void Play(string stateName) { state = stateName; }
         public AnimatorStateInfo GetCurrentAnimatorStateInfo(int layer) { return new AnimatorStateInfo(state); }
         public void SetBool(string n, bool v) { parameters[n] = v; }
         public void SetFloat(string n, float v) { parameters[n] = v; }
-        public float GetFloat(string n) { return parameters.TryGetValue(n, out object v) ? (float)v : 0; }
         public static int StringToHash(string n)
         {
             unchecked

@@ -15,7 +15,6 @@ namespace UnityEngine
 
         internal readonly List<GameObject> objects = new List<GameObject>();
         internal readonly List<Object> destroyQueue = new List<Object>();
-        readonly List<MonoBehaviour> pendingAwake = new List<MonoBehaviour>();
         readonly Dictionary<string, Action> scenes = new Dictionary<string, Action>();
         readonly HashSet<(Collider, Collider)> touching = new HashSet<(Collider, Collider)>();
         internal System.Random random;
@@ -82,7 +81,7 @@ namespace UnityEngine
         {
             Device previous = Current;
             Current = this;
-            try { Guard(action); RunPendingAwake(); }
+            try { Guard(action); }
             finally { Current = previous; }
         }
 
@@ -211,20 +210,9 @@ namespace UnityEngine
             Guard(() => b.Call("Awake"));
         }
 
-        void RunPendingAwake()
-        {
-            if (building) return;
-            foreach (MonoBehaviour b in pendingAwake.ToList())
-                if (b.gameObject.activeInHierarchy) { pendingAwake.Remove(b); Awake(b); }
-        }
-
         internal void Added(Component c)
         {
-            if (c is MonoBehaviour b && !c.gameObject.prefab)
-            {
-                if (!building && c.gameObject.activeInHierarchy) Awake(b);
-                else if (!building) pendingAwake.Add(b);
-            }
+            if (c is MonoBehaviour b && !c.gameObject.prefab && !building && c.gameObject.activeInHierarchy) Awake(b);
         }
 
         internal void Activated(GameObject root)
@@ -232,7 +220,7 @@ namespace UnityEngine
             if (building || root.prefab) return;
             foreach (GameObject g in Tree(root))
                 if (g.activeInHierarchy)
-                    foreach (MonoBehaviour b in g.components.OfType<MonoBehaviour>().ToList()) { pendingAwake.Remove(b); Awake(b); }
+                    foreach (MonoBehaviour b in g.components.OfType<MonoBehaviour>().ToList()) Awake(b);
         }
 
         // Coroutines stop when their object is deactivated, as in the engine.
@@ -333,7 +321,10 @@ namespace UnityEngine
                     now.Add((a, b));
                     if (!touching.Contains((a, b))) Send(a, b, "OnTriggerEnter");
                 }
-            foreach (var pair in touching.Where(p => !now.Contains(p)).ToList()) Send(pair.Item1, pair.Item2, "OnTriggerExit");
+            // As in the engine, a collider that went away or was switched off sends no exit.
+            var live = new HashSet<Collider>(all);
+            foreach (var pair in touching.Where(p => !now.Contains(p) && live.Contains(p.Item1) && live.Contains(p.Item2)).ToList())
+                Send(pair.Item1, pair.Item2, "OnTriggerExit");
             touching.Clear();
             touching.UnionWith(now);
         }

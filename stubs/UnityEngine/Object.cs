@@ -26,21 +26,13 @@ namespace UnityEngine
         public override int GetHashCode() { return base.GetHashCode(); }
         public override string ToString() { return name + " (" + GetType().Name + ")"; }
 
-        public static Object Instantiate(Object original) { return Device.Current.Clone(original, null, null); }
         public static T Instantiate<T>(T original) where T : Object { return (T)Device.Current.Clone(original, null, null); }
         public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object
         {
             return (T)Device.Current.Clone(original, position, rotation);
         }
-        public static T Instantiate<T>(T original, Transform parent) where T : Object
-        {
-            T copy = (T)Device.Current.Clone(original, null, null);
-            GameObjectOf(copy).transform.SetParent(parent, false);
-            return copy;
-        }
 
         public static void Destroy(Object o) { if (o != null) Device.Current.destroyQueue.Add(o); }
-        public static void Destroy(Object o, float delay) { Destroy(o); }
         public static void DontDestroyOnLoad(Object o) { GameObjectOf(o).transform.root.gameObject.persistent = true; }
 
         public static T FindObjectOfType<T>() where T : Object
@@ -81,7 +73,6 @@ namespace UnityEngine
         {
             get { return active && (transform.parent == null || transform.parent.gameObject.activeInHierarchy); }
         }
-        public bool CompareTag(string t) { return tag == t; }
 
         public void SetActive(bool value)
         {
@@ -107,11 +98,10 @@ namespace UnityEngine
         public T GetComponent<T>() { return components.OfType<T>().FirstOrDefault(); }
         public T[] GetComponents<T>() { return components.OfType<T>().ToArray(); }
 
-        public void SendMessage(string method) { SendMessage(method, null); }
-        public void SendMessage(string method, object value)
+        public void SendMessage(string method)
         {
             foreach (MonoBehaviour b in components.OfType<MonoBehaviour>().ToList())
-                b.Call(method, value);
+                b.Call(method);
         }
 
         public static GameObject Find(string name) { return Device.Current.Find(name); }
@@ -126,9 +116,6 @@ namespace UnityEngine
         public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
         public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
         public T[] GetComponents<T>() { return gameObject.GetComponents<T>(); }
-        public bool CompareTag(string t) { return gameObject.tag == t; }
-        public void SendMessage(string method) { gameObject.SendMessage(method); }
-        public void SendMessage(string method, object value) { gameObject.SendMessage(method, value); }
         // Built-in components that work each frame (an agent walking, say) override this.
         internal virtual void EngineUpdate() { }
     }
@@ -183,7 +170,6 @@ namespace UnityEngine
             c.Step(this);
             return c;
         }
-        public Coroutine StartCoroutine(string method) { return StartCoroutine((IEnumerator)Call(method)); }
         public void StopAllCoroutines() { foreach (Coroutine c in coroutines) c.done = true; coroutines.Clear(); }
     }
 
@@ -226,7 +212,7 @@ namespace UnityEngine
         }
     }
 
-    public class Transform : Component, IEnumerable
+    public class Transform : Component
     {
         internal readonly List<Transform> children = new List<Transform>();
         Transform parentT;
@@ -259,8 +245,6 @@ namespace UnityEngine
         public Transform root { get { return parentT == null ? this : parentT.root; } }
         public int childCount { get { return children.Count; } }
         public Transform GetChild(int index) { return children[index]; }
-        public IEnumerator GetEnumerator() { return children.ToList().GetEnumerator(); }
-        public Transform Find(string n) { return children.FirstOrDefault(c => c.name == n); }
 
         public Vector3 lossyScale
         {
@@ -289,7 +273,6 @@ namespace UnityEngine
         }
 
         public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
-        public Vector3 forward { get { return rotation * Vector3.forward; } }
 
         public void LookAt(Transform target) { LookAt(target.position); }
         public void LookAt(Vector3 point)

@@ -39,7 +39,7 @@ namespace UnityEngine
         public static void Quit() { Device.Current.Quit = true; Debug.Log("Application.Quit"); }
     }
 
-    public enum KeyCode { None, Escape, Space, Return }
+    public enum KeyCode { Escape }
 
     public static class Input
     {
@@ -55,7 +55,7 @@ namespace UnityEngine
         public static int sleepTimeout { get; set; }
     }
 
-    public enum EventType { MouseDown, MouseUp, MouseDrag, Repaint, Layout }
+    public enum EventType { MouseDrag }
 
     public class Event
     {

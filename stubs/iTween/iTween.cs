@@ -23,7 +23,11 @@ public class iTween : MonoBehaviour
     // A new move replaces one still running on the same object.
     public static void MoveTo(GameObject target, Hashtable args)
     {
-        foreach (iTween old in target.GetComponents<iTween>()) Destroy(old);
+        foreach (iTween old in target.GetComponents<iTween>())
+        {
+            old.nodes = null;
+            Destroy(old);
+        }
         iTween t = target.AddComponent<iTween>();
         Vector3[] path = args["path"] as Vector3[] ?? new[] { (Vector3)args["position"] };
         t.nodes = new Vector3[path.Length + 1];
