@@ -6,7 +6,6 @@ namespace UnityEngine
 {
     public sealed class Sprite : Object
     {
-        public Sprite() { }
         public Sprite(string name) { this.name = name; }
     }
 
@@ -63,11 +62,10 @@ namespace UnityEngine
     {
         public bool enabled = true, isTrigger;
         internal virtual Vector3 Extents { get { return Vector3.zero; } }
-        internal virtual Vector3 Center { get { return Vector3.zero; } }
 
         internal bool Overlaps(Collider o)
         {
-            Vector3 a = transform.position + Vector3.Scale(transform.lossyScale, Center), b = o.transform.position + Vector3.Scale(o.transform.lossyScale, o.Center);
+            Vector3 a = transform.position, b = o.transform.position;
             Vector3 ea = Abs(Vector3.Scale(transform.lossyScale, Extents)), eb = Abs(Vector3.Scale(o.transform.lossyScale, o.Extents));
             return Mathf.Abs(a.x - b.x) <= ea.x + eb.x && Mathf.Abs(a.y - b.y) <= ea.y + eb.y && Mathf.Abs(a.z - b.z) <= ea.z + eb.z;
         }
@@ -77,17 +75,13 @@ namespace UnityEngine
 
     public class BoxCollider : Collider
     {
-        public Vector3 center, size = Vector3.one;
-        internal override Vector3 Center { get { return center; } }
+        public Vector3 size = Vector3.one;
         internal override Vector3 Extents { get { return size / 2; } }
     }
 
     public class CapsuleCollider : Collider
     {
-        public Vector3 center;
-        public float radius = 0.5f, height = 2;
-        internal override Vector3 Center { get { return center; } }
-        internal override Vector3 Extents { get { return new Vector3(radius, Mathf.Abs(height) / 2 < radius ? radius : height / 2, radius); } }
+        internal override Vector3 Extents { get { return new Vector3(0.5f, 1, 0.5f); } }
     }
 
     public class Collision { public GameObject gameObject; }

@@ -54,7 +54,6 @@ namespace UnityEngine
         public string tag = "Untagged";
         public Transform transform { get; internal set; }
 
-        public GameObject() : this("New Game Object") { }
         // As in the engine, a RectTransform among the types takes the place of the Transform.
         public GameObject(string name, params Type[] types)
         {
@@ -115,7 +114,6 @@ namespace UnityEngine
         public override string name { get { return gameObject.name; } set { gameObject.name = value; } }
         public string tag { get { return gameObject.tag; } set { gameObject.tag = value; } }
         public T GetComponent<T>() { return gameObject.GetComponent<T>(); }
-        public T[] GetComponents<T>() { return gameObject.GetComponents<T>(); }
         // Built-in components that work each frame (an agent walking, say) override this.
         internal virtual void EngineUpdate() { }
     }
@@ -272,7 +270,7 @@ namespace UnityEngine
             set { localRot = parentT == null ? value : Quaternion.Inverse(parentT.rotation) * value; }
         }
 
-        public Vector3 eulerAngles { get { return rotation.eulerAngles; } set { rotation = Quaternion.Euler(value); } }
+        public Vector3 eulerAngles { get { return rotation.eulerAngles; } }
 
         public void LookAt(Transform target) { LookAt(target.position); }
         public void LookAt(Vector3 point)
