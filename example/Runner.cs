@@ -8,8 +8,9 @@ using UnityEngine.UI;
 using GooglePlayGames;
 
 // Does the engine's part for the example and the tests: starts a device in a scene, takes the
-// steps (buttons, waits, keys, typing, the network, a second device) and reports after each what
-// the devices logged, the texts and panels and PlayerPrefs that changed, and the scene.
+// steps (buttons, waits, keys, look-pad drags, typing, the network, a second device) and reports
+// after each what the devices logged, the texts and panels and PlayerPrefs that changed, and the
+// scene.
 public class Runner
 {
     public readonly List<string> Output = new List<string>();
@@ -69,22 +70,20 @@ public class Runner
         {
             string[] parts = step.Substring(5).Split(new[] { '=' }, 2);
             GameObject field = d.Find(parts[0]) ?? throw new ArgumentException("no active object " + parts[0]);
-            d.Do(() => TypeInto(field, parts[1]));
+            d.Do(() => field.GetComponent<InputField>().text = parts[1]);
+        }
+        else if (step.StartsWith("drag:"))
+        {
+            string[] xy = step.Substring(5).Split(',');
+            d.Axes["lookx"] = float.Parse(xy[0], CultureInfo.InvariantCulture);
+            d.Axes["looky"] = float.Parse(xy[1], CultureInfo.InvariantCulture);
+            d.GuiEvents.Enqueue(new UnityEngine.Event { type = EventType.MouseDrag });
+            d.Tick();
+            d.Axes["lookx"] = d.Axes["looky"] = 0;
         }
         else if (step == "offline") d.Reachability = NetworkReachability.NotReachable;
         else Press(d, step);
         foreach (Device x in Devices) Report(x);
-    }
-
-    static void TypeInto(GameObject field, string text)
-    {
-        InputField input = field.GetComponent<InputField>();
-        if (input != null)
-        {
-            input.text = text;
-            if (input.textComponent != null) input.textComponent.text = text;
-        }
-        else field.GetComponent<Text>().text = text;
     }
 
     // A button press: a public method of the scene's main script, or of a script on the named object,

@@ -138,9 +138,9 @@ public partial class DiceSwipeControl : MonoBehaviour
         else if (PlayerPrefs.GetInt("boardtype") == 0)
         {
             ActivateTeleport(2, 3);
-            ActivateTeleport(29, 29);
-            ActivateTeleport(49, 49);
-            ActivateTeleport(76, 76);
+            ActivateTeleport(29, 30);
+            ActivateTeleport(49, 50);
+            ActivateTeleport(76, 77);
 
             SpawnEnemy(0, 3, 5);
             SpawnEnemy(0, 18, 20);
@@ -151,9 +151,9 @@ public partial class DiceSwipeControl : MonoBehaviour
         else if (PlayerPrefs.GetInt("boardtype") == 1)
         {
             ActivateTeleport(2, 3);
-            ActivateTeleport(29, 29);
-            ActivateTeleport(49, 49);
-            ActivateTeleport(76, 76);
+            ActivateTeleport(29, 30);
+            ActivateTeleport(49, 50);
+            ActivateTeleport(76, 77);
             ActivateTeleport(14, 15);
 
             SpawnEnemy(0, 3, 5);

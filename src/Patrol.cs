@@ -1214,6 +1214,7 @@ public class Patrol : MonoBehaviour
 				}
 
 			}
+			else canPunch = false;      // the kick flag ends with a trap or teleport landing
 			// Resets the speed ramp so the next move starts at walking pace. n must return to 0,
 			// or the next blenad would continue from where the last move stopped.
 			agent.speed = 7;

@@ -47,7 +47,7 @@ public class GameTests
     {
         var r = Game(0, playtype: "0");
         DiceSwipeControl g = r.Main<DiceSwipeControl>();
-        var t = new[] { 3, 29, 49, 76 };
+        var t = new[] { 3, 30, 50, 77 };
         var e = new[] { 5, 20, 36, 62, 90 };
         for (int i = 1; i <= 99; i++)
             Assert.Equal(t.Contains(i) ? "T" : e.Contains(i) ? "E" : i.ToString(), r.Text("Square" + i));
@@ -66,7 +66,7 @@ public class GameTests
     {
         var r = Game(3, board: "1", playtype: "0", more: new Dictionary<string, string> { ["Enemies"] = "3" });
         DiceSwipeControl g = r.Main<DiceSwipeControl>();
-        foreach (int p in new[] { 3, 29, 49, 76, 15 }) Assert.Equal("T", r.Text("Square" + p));
+        foreach (int p in new[] { 3, 30, 50, 77, 15 }) Assert.Equal("T", r.Text("Square" + p));
         foreach (int p in new[] { 5, 20, 36, 62, 90, 45, 80 }) Assert.Equal("E", r.Text("Square" + p));
         Assert.Equal("DesertEnemy(Clone)", Tile(g, 45).GetChild(6).name);
         r.A.Tick();
@@ -240,6 +240,17 @@ public class GameTests
         Assert.Equal("T", r.Text("Square3"));
     }
 
+    [Fact]
+    public void ALandingOnTheOtherPieceAndAnEnemyKicksNoOneLater()
+    {
+        var r = Game(3, board: "2", playtype: "0");
+        DiceSwipeControl g = r.Main<DiceSwipeControl>();
+        Until(r, () => r.A.Log.Contains("player two value is equal to player one value"), 600);
+        Assert.Equal("Aquired", Tile(g, g.playerTwoCurrentValue).name);
+        Until(r, () => g.PlayerTurnUI == 1, 30);
+        Assert.False(g.playerTwoMoverScript.canPunch);
+    }
+
     // Job 6: the win, at the end of a whole game against the computer.
     [Fact]
     public void AWholeGameEndsWithTheWinMenuAndPlayStops()
@@ -326,7 +337,7 @@ public class GameTests
         Assert.Equal("sorry can't place more than 4 consective points", r.A.Log.Last());
         Assert.Equal(6, Tile(g, 14).childCount);
         Assert.Equal("5", r.Text("PlayerOneEnemyCount"));
-        r.Step("PlacingEnemies3");                                           // a teleport
+        r.Step("PlacingEnemies30");                                          // a teleport
         Assert.Equal(g.ErrorText1, r.Text("ErrorText"));
         r.Step("ErrorPopupCloser");
         Turn(r);                                                             // player one now stands on its square
@@ -408,10 +419,7 @@ public class GameTests
         Quaternion before = cam.rotation;
         r.Step("wait:0.5");
         Assert.True(before == cam.rotation);                                 // no drag: it keeps its angle
-        r.A.Axes["lookx"] = 1;
-        r.A.GuiEvents.Enqueue(new UnityEngine.Event { type = EventType.MouseDrag });
-        r.A.Tick();
-        r.A.Tick();
+        r.Steps("drag:1,0", "drag:1,0");
         Assert.False(before == cam.rotation);
         Assert.Equal(orbit.distance, Vector3.Distance(cam.position, g.Playertwo.transform.position), 3);
     }
