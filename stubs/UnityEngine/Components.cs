@@ -81,6 +81,7 @@ namespace UnityEngine
 
     public class CapsuleCollider : Collider
     {
+        // The engine's default capsule (radius 0.5, height 2): no scene changes its size.
         internal override Vector3 Extents { get { return new Vector3(0.5f, 1, 0.5f); } }
     }
 
