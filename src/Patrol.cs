@@ -140,11 +140,10 @@ public class Patrol : MonoBehaviour
 			numberofShield--;
 			ShieldText.text=numberofShield.ToString();
             //for online frnd and our game
-            if (PlayerPrefs.GetInt("playtype") == 0)
+            if (PlayerPrefs.GetInt("playtype") == 0 && gameObject.name == "Player1")
             {
                 // The saved count is kept only in playtype 0, matching Start, which reads it only
-                // for Player1 in that mode. The stored value is lowered for either piece that uses
-                // a shield in this mode.
+                // for Player1 in that mode, so only Player1's shields lower the stored value.
                 PlayerPrefs.SetInt("Shields", PlayerPrefs.GetInt("Shields") - 1);
             }
 		}

@@ -364,6 +364,8 @@ public class GameTests
         r.Step("Player1.useShield");                                         // already up: nothing
         Assert.Equal(1, one.numberofShield);
         Assert.Equal(0, r.Pref("Shields"));
+        r.Step("Player2.useShield");                                         // the computer's own
+        Assert.Equal(0, r.Pref("Shields"));
     }
 
     [Fact]
