@@ -82,13 +82,13 @@ public class MouseOrbit : MonoBehaviour
 
     public void OnGUI()
     {
-        // Every GUI event overwrites the flag, so it stays true only while the most recent event
-        // handled is a drag.
+        // Every input event overwrites the flag, so it stays true only while the most recent input
+        // event handled is a drag; the Layout and Repaint passes of each frame leave it as it is.
         if (Event.current.type == EventType.MouseDrag)
         {
             isDrag = true;
         }
-        else
+        else if (Event.current.type != EventType.Layout && Event.current.type != EventType.Repaint)
         {
             isDrag = false;
         }

@@ -141,11 +141,17 @@ namespace UnityEngine
                 foreach (MonoBehaviour b in Behaviours(true))
                     foreach (Coroutine c in b.coroutines.ToList())
                         if (!b.destroyed) Guard(() => c.Step(b));
+                // As in the engine, each event comes after a Layout pass, and the frame ends with a Repaint.
+                GuiEvents.Enqueue(new Event { type = EventType.Repaint });
                 while (GuiEvents.Count > 0)
                 {
-                    Event.current = GuiEvents.Dequeue();
-                    foreach (MonoBehaviour b in Behaviours(true))
-                        if (b.isActiveAndEnabled) Guard(() => b.Call("OnGUI"));
+                    Event e = GuiEvents.Dequeue();
+                    foreach (Event current in new[] { new Event { type = EventType.Layout }, e })
+                    {
+                        Event.current = current;
+                        foreach (MonoBehaviour b in Behaviours(true))
+                            if (b.isActiveAndEnabled) Guard(() => b.Call("OnGUI"));
+                    }
                 }
                 EndOfFrame();
             });

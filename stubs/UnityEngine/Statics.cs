@@ -55,7 +55,7 @@ namespace UnityEngine
         public static int sleepTimeout { get; set; }
     }
 
-    public enum EventType { MouseDrag }
+    public enum EventType { MouseDrag, Repaint, Layout }
 
     public class Event
     {
