@@ -124,7 +124,7 @@ public static class GameScene
         game.playerOneAuto = UiObject(ui, "PlayerOneAuto").AddComponent<Toggle>();
         game.playerTwoAuto = UiObject(ui, "PlayerTwoAuto").AddComponent<Toggle>();
         game.movetext = NewLabel(ui, "MoveText", "Total Moves: 0").gameObject;
-        game.Scoretext = NewLabel(ui, "ScoreText", "Total Moves: 10000").gameObject;
+        game.Scoretext = NewLabel(ui, "ScoreText", "Score: 10000").gameObject;
         game.Stopernew = UiObject(ui, "Stopper");
         game.Stopernew.SetActive(false);
         GameObject pause = NewButton(ui, "PauseButton").gameObject;

@@ -23,6 +23,9 @@ public class ActivateEffects : MonoBehaviour
     //Calls When any Collider exits this Collider
     private void OnTriggerExit(Collider other)
     {
+        //Check Collider has tag player
+        if (other.gameObject.tag != "Player") return;
+
         //Stop Assigned Particle System
         particleEffect.Stop();
 

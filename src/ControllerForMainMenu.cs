@@ -282,7 +282,7 @@ public class ControllerForMainMenu : MonoBehaviour {
 		foreach (GameObject ObjectToDisable in ObjectsToDisableForDailyBonus) {
 			ObjectToDisable.SetActive (true);
 		}
-			temp = UnityEngine.Random.Range (0, characters.Length - 1);
+			temp = UnityEngine.Random.Range (0, characters.Length);
 			for (int i = 0; i < characters.Length; i++) {
 				characters [i].SetActive (false);
 			}
@@ -349,7 +349,7 @@ public class ControllerForMainMenu : MonoBehaviour {
 			foreach (GameObject ObjectToDisable in ObjectsToDisableForDailyBonus) {
 				ObjectToDisable.SetActive (true);
 			}
-			temp = UnityEngine.Random.Range (0, characters.Length - 1);
+			temp = UnityEngine.Random.Range (0, characters.Length);
 			for (int i = 0; i < characters.Length; i++) {
 				characters [i].SetActive (false);
 			}
@@ -365,8 +365,10 @@ public class ControllerForMainMenu : MonoBehaviour {
 		public void RequestAd()
 		{
 			// A new interstitial is created and loaded on every call, including the reload after
-			// each shown ad in ShowAd, ShowAd1 and ShowAd2.
+			// each shown ad in ShowAd, ShowAd1 and ShowAd2; the one it replaces is destroyed.
 			if (ShowAdmobAds == true) {
+				if (interstitial != null)
+					interstitial.Destroy ();
 				// Initialize an InterstitialAd.
 				interstitial = new InterstitialAd (InterstitialID);
 				// Create an empty ad request.
@@ -517,7 +519,7 @@ public class ControllerForMainMenu : MonoBehaviour {
 			foreach (GameObject ObjectToDisable in ObjectsToDisableForDailyBonus) {
 				ObjectToDisable.SetActive (true);
 			}
-			temp = UnityEngine.Random.Range (0, characters.Length - 1);
+			temp = UnityEngine.Random.Range (0, characters.Length);
 			for (int i = 0; i < characters.Length; i++) {
 				characters [i].SetActive (false);
 			}
@@ -526,7 +528,7 @@ public class ControllerForMainMenu : MonoBehaviour {
 
 
 		public void characterControllReturn(){
-			temp = UnityEngine.Random.Range (0, characters.Length - 1);
+			temp = UnityEngine.Random.Range (0, characters.Length);
 			for (int i = 0; i < characters.Length; i++) {
 				characters [i].SetActive (false);
 			}
@@ -537,15 +539,14 @@ public class ControllerForMainMenu : MonoBehaviour {
 		void Start () {
 			RequestAd ();
 
+		if (ResetPlayerPrefs == true) {
+			// DeleteAll runs first, so "playtype", "bet", "quickgame" and the first-play keys
+			// written below are kept.
+			PlayerPrefs.DeleteAll ();
+		}
 		PlayerPrefs.SetInt ("playtype",0);
 
 		PlayerPrefs.SetInt ("bet",100);
-		if (ResetPlayerPrefs == true) {
-			// DeleteAll runs after "playtype" and "bet" are written, so with ResetPlayerPrefs set
-			// those two keys are wiped and read back as 0 until something sets them again;
-			// "quickgame" and the first-play keys are written after the wipe and survive it.
-			PlayerPrefs.DeleteAll ();
-		}
 		PlayerPrefs.SetInt("quickgame",0);
 		// A missing "FirstPLay" key reads as 0, so this branch runs on a fresh install or after a
 		// reset. It shows the bonus panel, hides the menu objects behind it, and seeds music and
@@ -570,11 +571,10 @@ public class ControllerForMainMenu : MonoBehaviour {
 			PlayerPrefs.SetInt ("Enemies", 2);
 		} else {
 			PlayerPrefs.SetInt("abc",1);
-			// Random.Range with ints excludes the upper bound, so with characters.Length - 1 as
-			// the bound the last entry of characters is never picked; with 3 characters only
-			// indices 0 and 1 come up. The same call appears wherever a menu character is shown
-			// again.
-			temp = UnityEngine.Random.Range (0, characters.Length - 1);
+			// Random.Range with ints excludes the upper bound, so with characters.Length as the
+			// bound any entry of characters can be picked. The same call appears wherever a menu
+			// character is shown again.
+			temp = UnityEngine.Random.Range (0, characters.Length);
 			characters [temp].SetActive (true);
 
 			UserName.text = PlayerPrefs.GetString ("username");
@@ -1098,7 +1098,7 @@ public class ControllerForMainMenu : MonoBehaviour {
 			Enemies.SetActive (false);
 			mainCanvas.enabled = true;
 			ShopCanvas.enabled = false;
-			temp = UnityEngine.Random.Range (0, characters.Length - 1);
+			temp = UnityEngine.Random.Range (0, characters.Length);
 			characters [temp].SetActive (true);
 			for (int i = 0; i < Heros.Length; i++) {
 				Heros [i].SetActive (false);
@@ -1345,7 +1345,7 @@ public class ControllerForMainMenu : MonoBehaviour {
 			beepaudio.Play ();
 			mainCanvas.enabled = true;
 			SettingCanvas.enabled = false;
-			temp = UnityEngine.Random.Range (0, characters.Length - 1);
+			temp = UnityEngine.Random.Range (0, characters.Length);
 			characters [temp].SetActive (true);
 		}
 
@@ -1393,7 +1393,7 @@ public class ControllerForMainMenu : MonoBehaviour {
 		{   beepaudio.Play ();
 			mainCanvas.enabled = true;
 			BoardSelectCanvas.enabled = false;
-			temp = UnityEngine.Random.Range (0, characters.Length - 1);
+			temp = UnityEngine.Random.Range (0, characters.Length);
 			characters [temp].SetActive (true);
 		}
 

@@ -54,7 +54,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
 
             if(score>50) {
                 score = score - 200;
-                Scoretext.GetComponent<Text>().text = "Total Moves: " + score;
+                Scoretext.GetComponent<Text>().text = "Score: " + score;
             }
             Debug.Log(diceCount + " dice value is");
             // A path index past the end of PointsofLudo throws here, and the catch below treats

@@ -462,7 +462,7 @@ public partial class DiceSwipeControl : MonoBehaviour
             // rect, and each P2 rect takes the layout of the matching P3 rect, so the local player
             // always sits where player one's controls are.
             PlayerOneMultiplayerStoper.SetActive(true);
-            PlayerOneMultiplayerStoper.SetActive(true);
+            PlayerTwoMultiplayerStoper.SetActive(true);
 
 
             // The locals t, tt and their siblings below are references, not copies; reading tt
@@ -842,6 +842,8 @@ public partial class DiceSwipeControl : MonoBehaviour
     {
         if (ShowAdmobAds)
         {
+            if (this.interstitial != null)
+                this.interstitial.Destroy();
             this.interstitial = new InterstitialAd(InterstitialID);
 
             AdRequest request = new AdRequest.Builder()

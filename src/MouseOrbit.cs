@@ -203,7 +203,7 @@ public class MouseOrbit : MonoBehaviour
             // The end point is the last point moved back by distanceForBackingX on x and
             // distanceForBacking on z, then raised by valueOfYToAdd. A point at (4, 0, 6) with 1,
             // 3 and 2 gives (3, 2, 3). A single point gets a straight move with no path.
-            iTween.MoveTo(gameObject, iTween.Hash("position", new Vector3(PointsToFollow[0].transform.position.x - distanceForBackingX, PointsToFollow[0].transform.position.y + valueOfYToAdd, PointsToFollow[0].transform.position.z - distanceForBacking), "easytype", iTween.EaseType.linear, "orienttopath", orienttopath,
+            iTween.MoveTo(gameObject, iTween.Hash("position", new Vector3(PointsToFollow[0].transform.position.x - distanceForBackingX, PointsToFollow[0].transform.position.y + valueOfYToAdd, PointsToFollow[0].transform.position.z - distanceForBacking), "easetype", iTween.EaseType.linear, "orienttopath", orienttopath,
                 "Time", deatMoveSpeed, "delay", DelayTimeBeforeDeathOccur, "oncomplete", "FinalStepOfMove"));
         }
         if (PointsToFollow.Length == 2)
@@ -211,7 +211,7 @@ public class MouseOrbit : MonoBehaviour
 
             // Path nodes are the points raised by valueOfYToAdd but without the backing offsets.
             // When the tween ends, iTween sends FinalStepOfMove by name to this object.
-            iTween.MoveTo(gameObject, iTween.Hash("position", new Vector3(PointsToFollow[1].transform.position.x - distanceForBackingX, PointsToFollow[1].transform.position.y + valueOfYToAdd, PointsToFollow[1].transform.position.z - distanceForBacking), "easytype", iTween.EaseType.linear, "orienttopath", orienttopath,
+            iTween.MoveTo(gameObject, iTween.Hash("position", new Vector3(PointsToFollow[1].transform.position.x - distanceForBackingX, PointsToFollow[1].transform.position.y + valueOfYToAdd, PointsToFollow[1].transform.position.z - distanceForBacking), "easetype", iTween.EaseType.linear, "orienttopath", orienttopath,
                 "Time", deatMoveSpeed, "delay", DelayTimeBeforeDeathOccur, "path", new Vector3[] {  new Vector3(PointsToFollow[0].transform.position.x,PointsToFollow[0].transform.position.y + valueOfYToAdd , PointsToFollow[0].transform.position.z ),
            new Vector3(PointsToFollow[1].transform.position.x ,PointsToFollow[1].transform.position.y + valueOfYToAdd , PointsToFollow[1].transform.position.z) }, "oncomplete", "FinalStepOfMove"));
 
@@ -219,7 +219,7 @@ public class MouseOrbit : MonoBehaviour
         if (PointsToFollow.Length == 3)
         {
 
-            iTween.MoveTo(gameObject, iTween.Hash("position", new Vector3(PointsToFollow[2].transform.position.x - distanceForBackingX, PointsToFollow[2].transform.position.y + valueOfYToAdd, PointsToFollow[2].transform.position.z - distanceForBacking), "easytype", iTween.EaseType.linear, "orienttopath", orienttopath,
+            iTween.MoveTo(gameObject, iTween.Hash("position", new Vector3(PointsToFollow[2].transform.position.x - distanceForBackingX, PointsToFollow[2].transform.position.y + valueOfYToAdd, PointsToFollow[2].transform.position.z - distanceForBacking), "easetype", iTween.EaseType.linear, "orienttopath", orienttopath,
                 "Time", deatMoveSpeed, "delay", DelayTimeBeforeDeathOccur, "path", new Vector3[] {  new Vector3(PointsToFollow[0].transform.position.x,PointsToFollow[0].transform.position.y + valueOfYToAdd , PointsToFollow[0].transform.position.z ),
            new Vector3(PointsToFollow[1].transform.position.x ,PointsToFollow[1].transform.position.y + valueOfYToAdd , PointsToFollow[1].transform.position.z),
             new Vector3(PointsToFollow[2].transform.position.x ,PointsToFollow[2].transform.position.y + valueOfYToAdd , PointsToFollow[2].transform.position.z) }, "oncomplete", "FinalStepOfMove"));
@@ -227,7 +227,7 @@ public class MouseOrbit : MonoBehaviour
         if (PointsToFollow.Length == 4)
         {
 
-            iTween.MoveTo(gameObject, iTween.Hash("position", new Vector3(PointsToFollow[3].transform.position.x - distanceForBackingX, PointsToFollow[3].transform.position.y + valueOfYToAdd, PointsToFollow[3].transform.position.z - distanceForBacking), "easytype", iTween.EaseType.linear, "orienttopath", orienttopath,
+            iTween.MoveTo(gameObject, iTween.Hash("position", new Vector3(PointsToFollow[3].transform.position.x - distanceForBackingX, PointsToFollow[3].transform.position.y + valueOfYToAdd, PointsToFollow[3].transform.position.z - distanceForBacking), "easetype", iTween.EaseType.linear, "orienttopath", orienttopath,
                 "Time", deatMoveSpeed, "delay", DelayTimeBeforeDeathOccur, "path", new Vector3[] {  new Vector3(PointsToFollow[0].transform.position.x,PointsToFollow[0].transform.position.y + valueOfYToAdd , PointsToFollow[0].transform.position.z ),
            new Vector3(PointsToFollow[1].transform.position.x ,PointsToFollow[1].transform.position.y + valueOfYToAdd , PointsToFollow[1].transform.position.z),
             new Vector3(PointsToFollow[2].transform.position.x ,PointsToFollow[2].transform.position.y + valueOfYToAdd , PointsToFollow[2].transform.position.z),
@@ -236,7 +236,7 @@ public class MouseOrbit : MonoBehaviour
         if (PointsToFollow.Length == 5)
         {
 
-            iTween.MoveTo(gameObject, iTween.Hash("position", new Vector3(PointsToFollow[4].transform.position.x - distanceForBackingX, PointsToFollow[4].transform.position.y + valueOfYToAdd, PointsToFollow[4].transform.position.z - distanceForBacking), "easytype", iTween.EaseType.linear, "orienttopath", orienttopath,
+            iTween.MoveTo(gameObject, iTween.Hash("position", new Vector3(PointsToFollow[4].transform.position.x - distanceForBackingX, PointsToFollow[4].transform.position.y + valueOfYToAdd, PointsToFollow[4].transform.position.z - distanceForBacking), "easetype", iTween.EaseType.linear, "orienttopath", orienttopath,
                 "Time", deatMoveSpeed, "delay", DelayTimeBeforeDeathOccur, "path", new Vector3[] {  new Vector3(PointsToFollow[0].transform.position.x,PointsToFollow[0].transform.position.y + valueOfYToAdd , PointsToFollow[0].transform.position.z ),
            new Vector3(PointsToFollow[1].transform.position.x ,PointsToFollow[1].transform.position.y + valueOfYToAdd , PointsToFollow[1].transform.position.z),
             new Vector3(PointsToFollow[2].transform.position.x ,PointsToFollow[2].transform.position.y + valueOfYToAdd , PointsToFollow[2].transform.position.z),
@@ -247,7 +247,7 @@ public class MouseOrbit : MonoBehaviour
         if (PointsToFollow.Length == 6)
         {
 
-            iTween.MoveTo(gameObject, iTween.Hash("position", new Vector3(PointsToFollow[5].transform.position.x - distanceForBackingX, PointsToFollow[5].transform.position.y + valueOfYToAdd, PointsToFollow[5].transform.position.z - distanceForBacking), "easytype", iTween.EaseType.linear, "orienttopath", orienttopath,
+            iTween.MoveTo(gameObject, iTween.Hash("position", new Vector3(PointsToFollow[5].transform.position.x - distanceForBackingX, PointsToFollow[5].transform.position.y + valueOfYToAdd, PointsToFollow[5].transform.position.z - distanceForBacking), "easetype", iTween.EaseType.linear, "orienttopath", orienttopath,
                 "Time", deatMoveSpeed, "delay", DelayTimeBeforeDeathOccur, "path", new Vector3[] {  new Vector3(PointsToFollow[0].transform.position.x,PointsToFollow[0].transform.position.y + valueOfYToAdd , PointsToFollow[0].transform.position.z ),
            new Vector3(PointsToFollow[1].transform.position.x ,PointsToFollow[1].transform.position.y + valueOfYToAdd , PointsToFollow[1].transform.position.z),
             new Vector3(PointsToFollow[2].transform.position.x ,PointsToFollow[2].transform.position.y + valueOfYToAdd , PointsToFollow[2].transform.position.z),
@@ -259,7 +259,7 @@ public class MouseOrbit : MonoBehaviour
         if (PointsToFollow.Length == 7)
         {
 
-            iTween.MoveTo(gameObject, iTween.Hash("position", new Vector3(PointsToFollow[6].transform.position.x - distanceForBackingX, PointsToFollow[6].transform.position.y + valueOfYToAdd, PointsToFollow[6].transform.position.z - distanceForBacking), "easytype", iTween.EaseType.linear, "orienttopath", orienttopath,
+            iTween.MoveTo(gameObject, iTween.Hash("position", new Vector3(PointsToFollow[6].transform.position.x - distanceForBackingX, PointsToFollow[6].transform.position.y + valueOfYToAdd, PointsToFollow[6].transform.position.z - distanceForBacking), "easetype", iTween.EaseType.linear, "orienttopath", orienttopath,
                  "Time", deatMoveSpeed, "delay", DelayTimeBeforeDeathOccur, "path", new Vector3[] {  new Vector3(PointsToFollow[0].transform.position.x,PointsToFollow[0].transform.position.y + valueOfYToAdd , PointsToFollow[0].transform.position.z ),
            new Vector3(PointsToFollow[1].transform.position.x ,PointsToFollow[1].transform.position.y + valueOfYToAdd , PointsToFollow[1].transform.position.z),
             new Vector3(PointsToFollow[2].transform.position.x ,PointsToFollow[2].transform.position.y + valueOfYToAdd , PointsToFollow[2].transform.position.z),
@@ -272,7 +272,7 @@ public class MouseOrbit : MonoBehaviour
         if (PointsToFollow.Length == 8)
         {
 
-            iTween.MoveTo(gameObject, iTween.Hash("position", new Vector3(PointsToFollow[7].transform.position.x - distanceForBackingX, PointsToFollow[7].transform.position.y + valueOfYToAdd, PointsToFollow[7].transform.position.z - distanceForBacking), "easytype", iTween.EaseType.linear, "orienttopath", orienttopath,
+            iTween.MoveTo(gameObject, iTween.Hash("position", new Vector3(PointsToFollow[7].transform.position.x - distanceForBackingX, PointsToFollow[7].transform.position.y + valueOfYToAdd, PointsToFollow[7].transform.position.z - distanceForBacking), "easetype", iTween.EaseType.linear, "orienttopath", orienttopath,
              "Time", deatMoveSpeed, "delay", DelayTimeBeforeDeathOccur, "path", new Vector3[] {  new Vector3(PointsToFollow[0].transform.position.x,PointsToFollow[0].transform.position.y + valueOfYToAdd , PointsToFollow[0].transform.position.z ),
            new Vector3(PointsToFollow[1].transform.position.x ,PointsToFollow[1].transform.position.y + valueOfYToAdd , PointsToFollow[1].transform.position.z),
             new Vector3(PointsToFollow[2].transform.position.x ,PointsToFollow[2].transform.position.y + valueOfYToAdd , PointsToFollow[2].transform.position.z),
@@ -286,7 +286,7 @@ public class MouseOrbit : MonoBehaviour
         if (PointsToFollow.Length == 9)
         {
 
-            iTween.MoveTo(gameObject, iTween.Hash("position", new Vector3(PointsToFollow[8].transform.position.x - distanceForBackingX, PointsToFollow[8].transform.position.y + valueOfYToAdd, PointsToFollow[8].transform.position.z - distanceForBacking), "easytype", iTween.EaseType.linear,
+            iTween.MoveTo(gameObject, iTween.Hash("position", new Vector3(PointsToFollow[8].transform.position.x - distanceForBackingX, PointsToFollow[8].transform.position.y + valueOfYToAdd, PointsToFollow[8].transform.position.z - distanceForBacking), "easetype", iTween.EaseType.linear,
                 "Time", deatMoveSpeed, "orienttopath", orienttopath, "delay", DelayTimeBeforeDeathOccur, "path", new Vector3[] {  new Vector3(PointsToFollow[0].transform.position.x,PointsToFollow[0].transform.position.y + valueOfYToAdd , PointsToFollow[0].transform.position.z ),
            new Vector3(PointsToFollow[1].transform.position.x ,PointsToFollow[1].transform.position.y + valueOfYToAdd , PointsToFollow[1].transform.position.z),
             new Vector3(PointsToFollow[2].transform.position.x ,PointsToFollow[2].transform.position.y + valueOfYToAdd , PointsToFollow[2].transform.position.z),
@@ -301,7 +301,7 @@ public class MouseOrbit : MonoBehaviour
         if (PointsToFollow.Length == 10)
         {
 
-            iTween.MoveTo(gameObject, iTween.Hash("position", new Vector3(PointsToFollow[9].transform.position.x - distanceForBackingX, PointsToFollow[9].transform.position.y + valueOfYToAdd, PointsToFollow[9].transform.position.z - distanceForBacking), "easytype", iTween.EaseType.linear, "orienttopath", orienttopath,
+            iTween.MoveTo(gameObject, iTween.Hash("position", new Vector3(PointsToFollow[9].transform.position.x - distanceForBackingX, PointsToFollow[9].transform.position.y + valueOfYToAdd, PointsToFollow[9].transform.position.z - distanceForBacking), "easetype", iTween.EaseType.linear, "orienttopath", orienttopath,
                 "Time", deatMoveSpeed, "delay", DelayTimeBeforeDeathOccur, "path", new Vector3[] {  new Vector3(PointsToFollow[0].transform.position.x,PointsToFollow[0].transform.position.y + valueOfYToAdd , PointsToFollow[0].transform.position.z ),
            new Vector3(PointsToFollow[1].transform.position.x ,PointsToFollow[1].transform.position.y + valueOfYToAdd , PointsToFollow[1].transform.position.z),
             new Vector3(PointsToFollow[2].transform.position.x ,PointsToFollow[2].transform.position.y + valueOfYToAdd , PointsToFollow[2].transform.position.z),

@@ -1136,9 +1136,9 @@ public class Patrol : MonoBehaviour
         }
         
 		// After the final GotoNextPoint call canmove is false, so this block is what lights and
-		// sounds the last space once the agent is within 0.5 units of it. The flag is cleared here
-		// so the highlight and sound run once per move.
-		if(lastpointOfcurrentMove && agent.remainingDistance<0.5f) 
+		// sounds the last space once the agent is within 0.5 units of it, after its path is
+		// computed. The flag is cleared here so the highlight and sound run once per move.
+		if(lastpointOfcurrentMove && !agent.pathPending && agent.remainingDistance<0.5f) 
         {
             points[destPoint-1].gameObject.GetComponent<MeshRenderer>().material.color = new Color32(255, 153, 0, 255);
             points[destPoint-1].gameObject.GetComponent<MeshRenderer>().material.SetColor("_EmissionColor", emissionColorChange);
@@ -1150,11 +1150,11 @@ public class Patrol : MonoBehaviour
 		// close to the current one.
 		if (canmove)
 		{
-            // This runs every frame while the agent is within 0.5 units, so the highlight and the
-            // sound on points[destPoint-1] can repeat across several frames before the next
-            // destination is set. destPoint is at least 1 here because GotoNextPoint has already
-            // advanced it.
-            if (agent.remainingDistance < 0.5f)
+            // This runs once the agent is within 0.5 units and no path is pending, in the same
+            // frame as the next destination is set below, so the highlight and the sound on
+            // points[destPoint-1] do not repeat while that path is computed. destPoint is at
+            // least 1 here because GotoNextPoint has already advanced it.
+            if (!agent.pathPending && agent.remainingDistance < 0.5f)
             {
 				points[destPoint-1].gameObject.GetComponent<MeshRenderer>().material.color=new Color32(255, 153, 0,255);
 				points[destPoint-1].gameObject.GetComponent<MeshRenderer>().material.SetColor("_EmissionColor", emissionColorChange);

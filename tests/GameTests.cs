@@ -121,7 +121,7 @@ public class GameTests
         Assert.Equal(2, g.PlayerTurnUI);
         Assert.Equal("P1", r.Text("Square7"));
         Assert.Equal("Total Moves: 1", r.Text("MoveText"));
-        Assert.Equal("Total Moves: 9800", r.Text("ScoreText"));
+        Assert.Equal("Score: 9800", r.Text("ScoreText"));
         Assert.NotNull(r.A.Find("PlayerTwoArrow"));
         Assert.True(g.playerTwoDice.GetComponent<Button>().interactable);
         Assert.False(g.playerOneDice.GetComponent<Button>().interactable);

@@ -1,4 +1,4 @@
-// Stand-in for the AdMob plugin (GoogleMobileAds.Api): an interstitial is loaded once requested,
+// Stand-in for the AdMob plugin (GoogleMobileAds.Api): an interstitial is loaded once requested (until destroyed),
 // and showing it is logged. No real ads.
 
 namespace GoogleMobileAds.Api
@@ -20,6 +20,7 @@ namespace GoogleMobileAds.Api
         public InterstitialAd(string adUnitId) { this.adUnitId = adUnitId; }
         public void LoadAd(AdRequest request) { loaded = request != null; }
         public bool IsLoaded() { return loaded; }
+        public void Destroy() { loaded = false; }
         public void Show()
         {
             if (!loaded) return;

@@ -1,6 +1,7 @@
 // Stand-in for the iTween tweening plugin: MoveTo with the keys its callers pass, read without
 // regard to case. After the delay the object travels the path (or to the position) over the time,
-// turning along the way if orienttopath is set, then oncomplete is sent to it by SendMessage.
+// at the even pace of the linear ease its callers ask for, turning along the way if orienttopath is
+// set, then oncomplete is sent to it by SendMessage.
 using System.Collections;
 using UnityEngine;
 
