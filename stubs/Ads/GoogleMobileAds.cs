@@ -1,5 +1,5 @@
-// Stand-in for the AdMob plugin (GoogleMobileAds.Api): an interstitial is loaded once requested (until destroyed),
-// and showing it is logged. No real ads.
+// Stand-in for the AdMob plugin (GoogleMobileAds.Api): an interstitial is loaded once requested
+// (until destroyed), and showing it is logged. No real ads.
 
 namespace GoogleMobileAds.Api
 {
