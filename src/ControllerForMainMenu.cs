@@ -81,7 +81,7 @@ public class ControllerForMainMenu : MonoBehaviour {
 
 	public GameObject buyPack1, buyPack2;
 
-	private int temp ;
+	private int shownCharacterIndex ;
 
 	public GameObject  PowerUpError;
 
@@ -136,11 +136,9 @@ public class ControllerForMainMenu : MonoBehaviour {
 		// the instance already in the scene is reused instead of a second one being created. This
 		// depends on the prefab instance keeping the default "(Clone)" name.
 		if (GameObject.Find ("Inapppurchases(Clone)") == null) {
-			GameObject inappGameObject = Instantiate (purchasesPrefab) as GameObject;
-			inappurchase = inappGameObject.GetComponent<InAppPurchase> ();
+			inappurchase = Instantiate (purchasesPrefab).GetComponent<InAppPurchase> ();
 		} else {
-			GameObject gameObjectPurchase = GameObject.Find ("Inapppurchases(Clone)");
-			inappurchase = gameObjectPurchase.GetComponent<InAppPurchase> ();
+			inappurchase = GameObject.Find ("Inapppurchases(Clone)").GetComponent<InAppPurchase> ();
 		}
 
 
@@ -282,11 +280,11 @@ public class ControllerForMainMenu : MonoBehaviour {
 		foreach (GameObject ObjectToDisable in ObjectsToDisableForDailyBonus) {
 			ObjectToDisable.SetActive (true);
 		}
-			temp = UnityEngine.Random.Range (0, characters.Length);
+			shownCharacterIndex = UnityEngine.Random.Range (0, characters.Length);
 			for (int i = 0; i < characters.Length; i++) {
 				characters [i].SetActive (false);
 			}
-			characters [temp].SetActive (true);
+			characters [shownCharacterIndex].SetActive (true);
 		}
 
 		/// <summary>
@@ -349,11 +347,11 @@ public class ControllerForMainMenu : MonoBehaviour {
 			foreach (GameObject ObjectToDisable in ObjectsToDisableForDailyBonus) {
 				ObjectToDisable.SetActive (true);
 			}
-			temp = UnityEngine.Random.Range (0, characters.Length);
+			shownCharacterIndex = UnityEngine.Random.Range (0, characters.Length);
 			for (int i = 0; i < characters.Length; i++) {
 				characters [i].SetActive (false);
 			}
-			characters [temp].SetActive (true);
+			characters [shownCharacterIndex].SetActive (true);
 		}
 
 
@@ -519,20 +517,20 @@ public class ControllerForMainMenu : MonoBehaviour {
 			foreach (GameObject ObjectToDisable in ObjectsToDisableForDailyBonus) {
 				ObjectToDisable.SetActive (true);
 			}
-			temp = UnityEngine.Random.Range (0, characters.Length);
+			shownCharacterIndex = UnityEngine.Random.Range (0, characters.Length);
 			for (int i = 0; i < characters.Length; i++) {
 				characters [i].SetActive (false);
 			}
-			characters [temp].SetActive (true);
+			characters [shownCharacterIndex].SetActive (true);
 		}
 
 
 		public void characterControllReturn(){
-			temp = UnityEngine.Random.Range (0, characters.Length);
+			shownCharacterIndex = UnityEngine.Random.Range (0, characters.Length);
 			for (int i = 0; i < characters.Length; i++) {
 				characters [i].SetActive (false);
 			}
-			characters [temp].SetActive (true);
+			characters [shownCharacterIndex].SetActive (true);
 		}
 
 		// Use this for initialization
@@ -574,8 +572,8 @@ public class ControllerForMainMenu : MonoBehaviour {
 			// Random.Range with ints excludes the upper bound, so with characters.Length as the
 			// bound any entry of characters can be picked. The same call appears wherever a menu
 			// character is shown again.
-			temp = UnityEngine.Random.Range (0, characters.Length);
-			characters [temp].SetActive (true);
+			shownCharacterIndex = UnityEngine.Random.Range (0, characters.Length);
+			characters [shownCharacterIndex].SetActive (true);
 
 			UserName.text = PlayerPrefs.GetString ("username");
 			DiamondsAmount.text = PlayerPrefs.GetInt ("Diamonds").ToString ();
@@ -648,15 +646,15 @@ public class ControllerForMainMenu : MonoBehaviour {
 		}
 
 		/// <summary>
-		/// These handlers hide characters[temp], so temp must already be set by Start or a return
-		/// handler; on a first play temp stays 0 until the bonus is closed.
+		/// These handlers hide characters[shownCharacterIndex], so shownCharacterIndex must already
+		/// be set by Start or a return handler; on a first play it stays 0 until the bonus is closed.
 		/// </summary>
 		public void StartGameVSComputer(){
 		PlayerPrefs.SetInt("quickgame",0);
 			beepaudio.Play ();
 			mainCanvas.enabled = false;
 			BoardSelectCanvas.enabled = true;
-			characters [temp].SetActive (false);
+			characters [shownCharacterIndex].SetActive (false);
 
 			BoardAnimations [0].Play ("Board 1 animation");
 			BoardAnimations [1].Play ("Board 3 animation");
@@ -670,7 +668,7 @@ public class ControllerForMainMenu : MonoBehaviour {
 		beepaudio.Play ();
 			mainCanvas.enabled = false;
 			BoardSelectCanvas.enabled = true;
-			characters [temp].SetActive (false);
+			characters [shownCharacterIndex].SetActive (false);
 
 			BoardAnimations [0].Play ("Board 1 animation");
 			BoardAnimations [1].Play ("Board 3 animation");
@@ -685,7 +683,7 @@ public class ControllerForMainMenu : MonoBehaviour {
 		beepaudio.Play ();
 			mainCanvas.enabled = false;
 			BoardSelectCanvas.enabled = true;
-			characters [temp].SetActive (false);
+			characters [shownCharacterIndex].SetActive (false);
 
 			BoardAnimations [0].Play ("Board 1 animation");
 			BoardAnimations [1].Play ("Board 3 animation");
@@ -698,7 +696,7 @@ public class ControllerForMainMenu : MonoBehaviour {
 		public void Shop()
 		{
 			beepaudio.Play ();
-			characters [temp].SetActive (false);
+			characters [shownCharacterIndex].SetActive (false);
 			mainCanvas.enabled = false;
 			ShopCanvas.enabled = true;
 			Heros [0].SetActive (true);
@@ -1098,8 +1096,8 @@ public class ControllerForMainMenu : MonoBehaviour {
 			Enemies.SetActive (false);
 			mainCanvas.enabled = true;
 			ShopCanvas.enabled = false;
-			temp = UnityEngine.Random.Range (0, characters.Length);
-			characters [temp].SetActive (true);
+			shownCharacterIndex = UnityEngine.Random.Range (0, characters.Length);
+			characters [shownCharacterIndex].SetActive (true);
 			for (int i = 0; i < Heros.Length; i++) {
 				Heros [i].SetActive (false);
 			}
@@ -1335,7 +1333,7 @@ public class ControllerForMainMenu : MonoBehaviour {
 
 		public void Settings()
 		{   beepaudio.Play ();
-			characters [temp].SetActive (false);
+			characters [shownCharacterIndex].SetActive (false);
 			mainCanvas.enabled = false;
 			SettingCanvas.enabled = true;
 		}
@@ -1345,8 +1343,8 @@ public class ControllerForMainMenu : MonoBehaviour {
 			beepaudio.Play ();
 			mainCanvas.enabled = true;
 			SettingCanvas.enabled = false;
-			temp = UnityEngine.Random.Range (0, characters.Length);
-			characters [temp].SetActive (true);
+			shownCharacterIndex = UnityEngine.Random.Range (0, characters.Length);
+			characters [shownCharacterIndex].SetActive (true);
 		}
 
 		public void QuitApplication()
@@ -1393,8 +1391,8 @@ public class ControllerForMainMenu : MonoBehaviour {
 		{   beepaudio.Play ();
 			mainCanvas.enabled = true;
 			BoardSelectCanvas.enabled = false;
-			temp = UnityEngine.Random.Range (0, characters.Length);
-			characters [temp].SetActive (true);
+			shownCharacterIndex = UnityEngine.Random.Range (0, characters.Length);
+			characters [shownCharacterIndex].SetActive (true);
 		}
 
 		/// <summary>
