@@ -30,8 +30,8 @@ public class Patrol : MonoBehaviour
 	Animator anim;
 	public DiceSwipeControl Controller;
 	public bool lastpointOfcurrentMove;
-	AudioSource[] AudioCLipsall;
-    private float n;
+	AudioSource[] audioSources;
+    private float runWalkBlend;
 	public GameObject emptyTemp;
 	public bool gonnadie;
 	public bool dieScene;
@@ -40,12 +40,12 @@ public class Patrol : MonoBehaviour
 	public SkinnedMeshRenderer PlayerMesh;
 	public float fadeTime;
 	public float fadeRate;
-	int tempfadeCalculator;
+	int blinkTickCount;
 	int RandomAttack;
 	string RandomAttackString;
 	public bool wasdie;
 	public bool wasteleport;
-	bool tempForMesh=true;
+	bool blinkMeshShown=true;
 
 	public AudioSource painSound;
 	public AudioSource ShieldSound;
@@ -106,7 +106,7 @@ public class Patrol : MonoBehaviour
 
 		agent = GetComponent<UnityEngine.AI.NavMeshAgent>();
 		anim = GetComponent<Animator>();
-		AudioCLipsall = gameObject.GetComponents<AudioSource>();
+		audioSources = gameObject.GetComponents<AudioSource>();
 	}
 
 	public void addShield()
@@ -255,106 +255,106 @@ public class Patrol : MonoBehaviour
 	}
 	public void startblendtree ()
 	{
-		// Runs blenad every 0.5 s after 0.2 s. Roughly every tick adds 0.1 to n, so after ten
-		// ticks, about 5 s, the run blend and the speed reach their top. Only the CancelInvoke in
+		// Runs blenad every 0.5 s after 0.2 s. Roughly every tick adds 0.1 to runWalkBlend, so after
+		// ten ticks, about 5 s, the run blend and the speed reach their top. Only the CancelInvoke in
 		// Update stops it.
 		InvokeRepeating ("blenad", 0.2f, 0.5f);
 	}
 	/// <summary>
-	/// Each step maps n to a speed of 7 to 15 in bands of 0.1. For example, n of 0.5 gives speed
-	/// 10. Float steps of 0.1 are not exact, so a value can land just over a band edge and get one
-	/// speed band higher.
+	/// Each step maps runWalkBlend to a speed of 7 to 15 in bands of 0.1. For example,
+	/// runWalkBlend of 0.5 gives speed 10. Float steps of 0.1 are not exact, so a value can land
+	/// just over a band edge and get one speed band higher.
 	/// </summary>
 	public void blenad ()
 	{
-		if(n<1)
+		if(runWalkBlend<1)
         {
-            n = n+0.1f;	
-            anim.SetFloat ("runwalk", n);
+            runWalkBlend = runWalkBlend+0.1f;	
+            anim.SetFloat ("runwalk", runWalkBlend);
 
-            if(n<=0.2f)
+            if(runWalkBlend<=0.2f)
             {
                 agent.speed=7;
             }
-              else  if(n<=0.3f && n>0.2f)
+              else  if(runWalkBlend<=0.3f && runWalkBlend>0.2f)
             {
                 agent.speed=8;
             }
-              else  if(n<=0.4f && n>0.3f)
+              else  if(runWalkBlend<=0.4f && runWalkBlend>0.3f)
             {
                 agent.speed=9;
             }
-              else  if(n<=0.5f && n>0.4f)
+              else  if(runWalkBlend<=0.5f && runWalkBlend>0.4f)
             {
                 agent.speed=10;
             }
-              else  if(n<=0.6f && n>0.5f)
+              else  if(runWalkBlend<=0.6f && runWalkBlend>0.5f)
             {
                 agent.speed=11;
             }
-              else  if(n<=0.7f && n>0.6f)
+              else  if(runWalkBlend<=0.7f && runWalkBlend>0.6f)
             {
                 agent.speed=12;
             }
-              else  if(n<=0.8f && n>0.7f)
+              else  if(runWalkBlend<=0.8f && runWalkBlend>0.7f)
             {
                 agent.speed=13;
             }
-              else  if(n<=0.9f && n>0.8f)
+              else  if(runWalkBlend<=0.9f && runWalkBlend>0.8f)
             {
                 agent.speed=14;
             }
-              else  if(n<=1 && n>0.9f)
+              else  if(runWalkBlend<=1 && runWalkBlend>0.9f)
             {
                 agent.speed=15;
             }
         }
 	}
 	/// <summary>
-	/// The guard tests n&lt;1 but n goes down, so each call lowers n by 0.1 with no lower limit.
-	/// Below 0.2 the speed stays at 7.
+	/// The guard tests runWalkBlend&lt;1 but runWalkBlend goes down, so each call lowers it by 0.1
+	/// with no lower limit. Below 0.2 the speed stays at 7.
 	/// </summary>
 	public void blenadoff ()
 	{
 
-        if (n<1)
+        if (runWalkBlend<1)
         {
-            n = n-0.1f;	
-            anim.SetFloat ("runwalk", n);
+            runWalkBlend = runWalkBlend-0.1f;	
+            anim.SetFloat ("runwalk", runWalkBlend);
 
-            if(n<=0.2f)
+            if(runWalkBlend<=0.2f)
             {
                 agent.speed=7;
             }
-              else  if(n<=0.3f && n>0.2f)
+              else  if(runWalkBlend<=0.3f && runWalkBlend>0.2f)
             {
                 agent.speed=8;
             }
-              else  if(n<=0.4f && n>0.3f)
+              else  if(runWalkBlend<=0.4f && runWalkBlend>0.3f)
             {
                 agent.speed=9;
             }
-              else  if(n<=0.5f && n>0.4f)
+              else  if(runWalkBlend<=0.5f && runWalkBlend>0.4f)
             {
                 agent.speed=10;
             }
-              else  if(n<=0.6f && n>0.5f)
+              else  if(runWalkBlend<=0.6f && runWalkBlend>0.5f)
             {
                 agent.speed=11;
             }
-              else  if(n<=0.7f && n>0.6f)
+              else  if(runWalkBlend<=0.7f && runWalkBlend>0.6f)
             {
                 agent.speed=12;
             }
-              else  if(n<=0.8f && n>0.7f)
+              else  if(runWalkBlend<=0.8f && runWalkBlend>0.7f)
             {
                 agent.speed=13;
             }
-              else  if(n<=0.9f && n>0.8f)
+              else  if(runWalkBlend<=0.9f && runWalkBlend>0.8f)
             {
                 agent.speed=14;
             }
-              else  if(n<=1 && n>0.9f)
+              else  if(runWalkBlend<=1 && runWalkBlend>0.9f)
             {
                 agent.speed=15;
             }
@@ -379,29 +379,29 @@ public class Patrol : MonoBehaviour
 
 	/// <summary>
 	/// Each call toggles the mesh, so with fadeRate as the interval the piece blinks. On the 16th
-	/// call the blink stops and the mesh is left hidden. Callers must reset tempfadeCalculator to 0
+	/// call the blink stops and the mesh is left hidden. Callers must reset blinkTickCount to 0
 	/// first, as Update does.
 	/// </summary>
 	public void fadeTimenow()
 	{
 		Debug.Log("fading");
-		if (tempForMesh)
+		if (blinkMeshShown)
 		{
 			Debug.Log("closing");
 			PlayerMesh.enabled = false;
-			tempForMesh = false;
+			blinkMeshShown = false;
 		}
 		else
 		{
 			PlayerMesh.enabled = true;
 			Debug.Log("opening");
-			tempForMesh = true;
+			blinkMeshShown = true;
 		}
 
-		tempfadeCalculator++;
-		if(tempfadeCalculator>15)
+		blinkTickCount++;
+		if(blinkTickCount>15)
 		{
-			tempfadeCalculator=0;
+			blinkTickCount=0;
 			CancelInvoke("fadeTimenow");
 			PlayerMesh.enabled=false;
 			Debug.Log("i am cancel");
@@ -416,21 +416,21 @@ public class Patrol : MonoBehaviour
 	public void fadeOutnow()
 	{
 		Debug.Log("fading out");
-		if (tempForMesh)
+		if (blinkMeshShown)
 		{
 			Debug.Log("closing");
 			PlayerMesh.enabled = false;
-			tempForMesh = false;
+			blinkMeshShown = false;
 		}
 		else
 		{
 			PlayerMesh.enabled = true;
 			Debug.Log("opening");
-			tempForMesh = true;
+			blinkMeshShown = true;
 		}
 
-		tempfadeCalculator++;
-		if (tempfadeCalculator > 15)
+		blinkTickCount++;
+		if (blinkTickCount > 15)
 		{
             // The catch blocks swallow an out-of-range index, such as a current value of 0, so one
             // missing space does not stop the other piece's overlay from being hidden.
@@ -454,9 +454,9 @@ public class Patrol : MonoBehaviour
             PlayerMesh.enabled = true;
 			Debug.Log("i am cancel");
 		}
-		if (tempfadeCalculator > 20)
+		if (blinkTickCount > 20)
 		{
-			tempfadeCalculator = 0;
+			blinkTickCount = 0;
 			CancelInvoke("fadeOutnow");
 			// The agent is switched back on and the capsule off, because moveposition had done the
 			// reverse for the teleport-style placement.
@@ -582,7 +582,7 @@ public class Patrol : MonoBehaviour
 		if(KickScene)
 		{
 			painSound.Play();
-			tempfadeCalculator = 0;
+			blinkTickCount = 0;
 			InvokeRepeating("fadeTimenow", fadeTime, fadeRate);
 			KickScene = false;
 			cameraControllerScript.autofollow = false;
@@ -850,7 +850,7 @@ public class Patrol : MonoBehaviour
             {
                 anim.Play("fall");
                 painSound.Play();
-                tempfadeCalculator = 0;
+                blinkTickCount = 0;
                 InvokeRepeating("fadeTimenow", fadeTime, fadeRate);
                 dieScene = false;
                 cameraControllerScript.autofollow = false;
@@ -1144,7 +1144,7 @@ public class Patrol : MonoBehaviour
             points[destPoint-1].gameObject.GetComponent<MeshRenderer>().material.SetColor("_EmissionColor", emissionColorChange);
 
             lastpointOfcurrentMove=false;
-            AudioCLipsall[0].Play();
+            audioSources[0].Play();
         }
 		// Choose the next destination point when the agent gets
 		// close to the current one.
@@ -1158,7 +1158,7 @@ public class Patrol : MonoBehaviour
             {
 				points[destPoint-1].gameObject.GetComponent<MeshRenderer>().material.color=new Color32(255, 153, 0,255);
 				points[destPoint-1].gameObject.GetComponent<MeshRenderer>().material.SetColor("_EmissionColor", emissionColorChange);
-				AudioCLipsall[0].Play();
+				audioSources[0].Play();
 			}
 				
 			
@@ -1214,11 +1214,11 @@ public class Patrol : MonoBehaviour
 
 			}
 			else canPunch = false;      // the kick flag ends with a trap or teleport landing
-			// Resets the speed ramp so the next move starts at walking pace. n must return to 0,
-			// or the next blenad would continue from where the last move stopped.
+			// Resets the speed ramp so the next move starts at walking pace. runWalkBlend must return
+			// to 0, or the next blenad would continue from where the last move stopped.
 			agent.speed = 7;
 			anim.SetFloat ("runwalk", 0);
-			n = 0;
+			runWalkBlend = 0;
 			if (gonnadie)
 			{
 				BladeSound.Play();
