@@ -67,7 +67,6 @@ public class MouseOrbit : MonoBehaviour
         // This is the same nudge as one auto-follow frame. With xSpeed 250 it is 0.1 * 250 * 0.02
         // = 0.5 degrees of yaw.
         x += 0.1f * xSpeed * 0.02f;
-        y = y;
         y = ClampAngle(y, yMinLimit, yMaxLimit);
 
         rotation = Quaternion.Euler(y, x, 0);
@@ -122,7 +121,6 @@ public class MouseOrbit : MonoBehaviour
                 // rebuilt here. The camera keeps its last angle and only tracks the target's
                 // position, and the built-up yaw shows on the next drag frame.
                 x += 0.1f * xSpeed * 0.02f;
-                y = y;
                 y = ClampAngle(y, yMinLimit, yMaxLimit);
 
                 position = rotation * new Vector3(0, 0, -distance) + target.position;
@@ -136,9 +134,9 @@ public class MouseOrbit : MonoBehaviour
 
             // Needs at least one point, and the last point needs a parent; an empty array throws
             // here. The height difference is dropped so the turn is yaw only.
-            Vector3 targetposition = PointsToFollow[PointsToFollow.Length - 1].transform.parent.transform.position - transform.position;
-            targetposition.y = 0;
-            Quaternion targetRotation = Quaternion.LookRotation(targetposition);
+            Vector3 toTarget = PointsToFollow[PointsToFollow.Length - 1].transform.parent.transform.position - transform.position;
+            toTarget.y = 0;
+            Quaternion targetRotation = Quaternion.LookRotation(toTarget);
             // Each frame eases a fraction speed * deltaTime of the remaining angle, so the turn
             // slows as it nears the target.
             transform.rotation = Quaternion.Slerp(transform.rotation, targetRotation, speed * Time.deltaTime);
