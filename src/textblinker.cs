@@ -2,7 +2,7 @@ using UnityEngine;
 using UnityEngine.UI;
 public class textblinker : MonoBehaviour {
     public Text t;
-    int temp;
+    int blinkCount;
     int temp2;
     
     
@@ -14,7 +14,7 @@ public class textblinker : MonoBehaviour {
         // Clears earlier repeats so restarting never stacks blink calls.
         CancelInvoke();
         temp2 = 0;
-        temp = 0;
+        blinkCount = 0;
        
         t.color = Color.black;
         
@@ -27,13 +27,13 @@ public class textblinker : MonoBehaviour {
 	
     public void blink()
     {
-        temp++;
+        blinkCount++;
         if (t.enabled)
             t.enabled = false;
         else
             t.enabled = true;
         // Ten toggles, three seconds at 0.3-second intervals, leave enabled as it began.
-        if(temp==10)
+        if(blinkCount==10)
         {
             CancelInvoke();
             t.text = null;
