@@ -11,12 +11,12 @@ public partial class DiceSwipeControl : MonoBehaviour {
             // while the dice spins.
             playerOneDice.sprite = DiceSprites[UnityEngine.Random.Range(0, 5)];
             yield return new WaitForSeconds(.01f);
-            // Each frame of the roll starts a new copy of this coroutine and bumps temp, so about
-            // 31 random faces show before the final face. Swappingcontrolles resets temp to 0 for
-            // the next roll.
-            if (temp < 30) {
+            // Each frame of the roll starts a new copy of this coroutine and bumps diceFacesShown, so
+            // about 31 random faces show before the final face. Swappingcontrolles resets
+            // diceFacesShown to 0 for the next roll.
+            if (diceFacesShown < 30) {
                 StartCoroutine(Diceanimation());
-                temp += 1;
+                diceFacesShown += 1;
             } else {
                 // diceCount runs from 1 to 6, so diceCount - 1 picks FinalDiceSprites 0 to 5.
                 playerOneDice.sprite = FinalDiceSprites[diceCount - 1];
@@ -29,9 +29,9 @@ public partial class DiceSwipeControl : MonoBehaviour {
         } else if (PlayerTurnUI == 2) {
             playerTwoDice.sprite = DiceSprites[UnityEngine.Random.Range(0, 5)];
             yield return new WaitForSeconds(.01f);
-            if (temp < 30) {
+            if (diceFacesShown < 30) {
                 StartCoroutine(Diceanimation());
-                temp += 1;
+                diceFacesShown += 1;
             } else {
                 playerTwoDice.sprite = FinalDiceSprites[diceCount - 1];
                 yield return new WaitForSeconds(1f);
@@ -49,8 +49,8 @@ public partial class DiceSwipeControl : MonoBehaviour {
         playerTwoMoverScript.canside = false;
         if (PlayerTurnUI == 1) {
 
-            move += 1;
-            movetext.GetComponent<Text>().text = "Total Moves: " + move;
+            moveCount += 1;
+            movetext.GetComponent<Text>().text = "Total Moves: " + moveCount;
 
             if(score>50) {
                 score = score - 200;
@@ -407,7 +407,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
                     EnemyPlacer[playerOneOccupiedPosition].gameObject.GetComponent<Image>().color = Color.red;
                     // The label that sat under P2 before the tiles were shared is given back to
                     // P2's slot record.
-                    playerTwoOccupied = p2temp;
+                    playerTwoOccupied = playerTwoOccupiedSaved;
                 } else {
                     EnemyPlacer[playerOneOccupiedPosition].GetComponent<Image>().sprite = EnemyPlaceGeneral;
                     EnemyPlacer[playerOneOccupiedPosition].gameObject.transform.GetChild(0).gameObject.GetComponent<Text>().text = $"{playerOneOccupiedPosition}";
@@ -417,11 +417,11 @@ public partial class DiceSwipeControl : MonoBehaviour {
             }
 
             // If P2 already stands on this slot, the slot becomes a shared P1&2 marker. The label
-            // under P2 is kept in p1temp so it can be restored later.
+            // under P2 is kept in playerOneOccupiedSaved so it can be restored later.
             // The last tile has no square on the placer board, so a piece there marks none.
             if (playerOneCurrentValue == EnemyPlacer.Length) {
             } else if(EnemyPlacer[playerOneCurrentValue].gameObject.transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2") {
-                p1temp = playerTwoOccupied;
+                playerOneOccupiedSaved = playerTwoOccupied;
                 playerOneOccupiedPosition = playerOneCurrentValue;
                 playerOneOccupied = EnemyPlacer[playerOneCurrentValue].gameObject.transform.GetChild(0).gameObject.GetComponent<Text>().text;
 
@@ -489,7 +489,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
                 } else if (playerTwoOccupied == "P1") {
                     EnemyPlacer[playerTwoOccupiedPosition].gameObject.transform.GetChild(0).gameObject.GetComponent<Text>().text = $"P1";
                     EnemyPlacer[playerTwoOccupiedPosition].gameObject.transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.black;
-                    playerOneOccupied = p1temp;
+                    playerOneOccupied = playerOneOccupiedSaved;
                     EnemyPlacer[playerTwoOccupiedPosition].gameObject.GetComponent<Image>().color = Color.green;
                 } else {
                     EnemyPlacer[playerTwoOccupiedPosition].GetComponent<Image>().sprite = EnemyPlaceGeneral;
@@ -499,10 +499,10 @@ public partial class DiceSwipeControl : MonoBehaviour {
                 }
             }
             // If P1 already stands on this slot, P2 shares it. The label under P1 is kept in
-            // p2temp.
+            // playerTwoOccupiedSaved.
             if (playerTwoCurrentValue == EnemyPlacer.Length) {
             } else if (EnemyPlacer[playerTwoCurrentValue].gameObject.transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1") {
-                p2temp = playerOneOccupied;
+                playerTwoOccupiedSaved = playerOneOccupied;
                 playerTwoOccupiedPosition = playerTwoCurrentValue;
                 playerTwoOccupied = EnemyPlacer[playerTwoCurrentValue].gameObject.transform.GetChild(0).gameObject.GetComponent<Text>().text;
 
@@ -527,13 +527,13 @@ public partial class DiceSwipeControl : MonoBehaviour {
 
         }
 
-        // Both timers start full in their player colours for the new turn. temp is reset so the
-        // next dice animation runs its full length.
+        // Both timers start full in their player colours for the new turn. diceFacesShown is reset
+        // so the next dice animation runs its full length.
         playerOneTimer.fillAmount = 1;
         playerTwoTimer.fillAmount = 1;
         playerOneTimer.color = playeronecolor;
         playerTwoTimer.color = playertwocolor;
-        temp = 0;
+        diceFacesShown = 0;
 
 
 

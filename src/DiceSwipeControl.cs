@@ -205,7 +205,7 @@ public partial class DiceSwipeControl : MonoBehaviour
     public GameObject PlayerTwoArrow; //  to point towards the current player
     public int playerOneCurrentValue;   // to see on which blokc player one is standing
     public int playerTwoCurrentValue; // to see on which blokc player two is standing
-    private int temp;
+    private int diceFacesShown;
 
     public GameObject Cameramain;
 
@@ -231,8 +231,8 @@ public partial class DiceSwipeControl : MonoBehaviour
     private int playerOneOccupiedPosition;
     private int playerTwoOccupiedPosition;
 
-    private string p1temp;
-    private string p2temp;
+    private string playerOneOccupiedSaved;
+    private string playerTwoOccupiedSaved;
 
     public AudioSource DiceRollSound; // sound for rolling a dice
     public AudioSource TurnGrantedSound; // when the player gets his turn 
@@ -297,7 +297,7 @@ public partial class DiceSwipeControl : MonoBehaviour
 
     public GameObject movetext;
     public GameObject Scoretext;
-    private int move;
+    private int moveCount;
 
     public GPCDemo onlinePart;
 
@@ -420,7 +420,7 @@ public partial class DiceSwipeControl : MonoBehaviour
         }
 
     }
-    public void CustomChatRecevied(string t) {
+    public void CustomChatRecevied(string message) {
 
 
         if (playerNumber == 1)
@@ -428,7 +428,7 @@ public partial class DiceSwipeControl : MonoBehaviour
 
             MessageReceive.Play();
             emojiText.SetActive(true);
-            emojiText.transform.GetChild(0).transform.gameObject.GetComponent<Text>().text = t;
+            emojiText.transform.GetChild(0).transform.gameObject.GetComponent<Text>().text = message;
             // The pending hide is cancelled before being scheduled again, so a new message always
             // stays up for its full time instead of being cleared by an older timer.
             CancelInvoke("emojidisableText");
@@ -440,7 +440,7 @@ public partial class DiceSwipeControl : MonoBehaviour
         {
             MessageReceive.Play();
             emojiTextP2.SetActive(true);
-            emojiTextP2.transform.GetChild(0).transform.gameObject.GetComponent<Text>().text = t;
+            emojiTextP2.transform.GetChild(0).transform.gameObject.GetComponent<Text>().text = message;
             CancelInvoke("emojidisableTextp2");
             Invoke("emojidisableTextp2", 2);
             emojiImagep2.enabled = false;
@@ -465,10 +465,9 @@ public partial class DiceSwipeControl : MonoBehaviour
             PlayerTwoMultiplayerStoper.SetActive(true);
 
 
-            // The locals t, tt and their siblings below are references, not copies; reading tt
+            // The locals tt and their siblings below are references, not copies; reading tt
             // after P1 has been written would still give P2's values, which is why every P1 rect
             // is written before its P2 rect changes.
-            RectTransform t = P1Arrow;
             RectTransform tt = P2Arrow;
             P1Arrow.anchorMax = tt.anchorMax;
             P1Arrow.anchorMin = tt.anchorMin;
@@ -487,7 +486,6 @@ public partial class DiceSwipeControl : MonoBehaviour
 
             // changing the image 
 
-            RectTransform t1 = P1Pic;
             RectTransform tt1 = P2Pic;
             P1Pic.anchorMax = tt1.anchorMax;
             P1Pic.anchorMin = tt1.anchorMin;
@@ -501,7 +499,6 @@ public partial class DiceSwipeControl : MonoBehaviour
             P2Pic.sizeDelta = P3Pic.sizeDelta;
 
 
-            RectTransform tg = P1Dice;
             RectTransform tt3 = P2Dice;
             P1Dice.anchorMax = tt3.anchorMax;
             P1Dice.anchorMin = tt3.anchorMin;
@@ -513,7 +510,6 @@ public partial class DiceSwipeControl : MonoBehaviour
             P2Dice.sizeDelta = P3Dice.sizeDelta;
 
 
-            RectTransform t4 = P1Shield;
             RectTransform tt4 = P2Shield;
             P1Shield.anchorMax = tt4.anchorMax;
             P1Shield.anchorMin = tt4.anchorMin;
@@ -525,7 +521,6 @@ public partial class DiceSwipeControl : MonoBehaviour
             P2Shield.sizeDelta = P3Shield.sizeDelta;
 
 
-            RectTransform t5 = P1Enemy;
             RectTransform tt5 = P2Enemy;
             P1Enemy.anchorMax = tt5.anchorMax;
             P1Enemy.anchorMin = tt5.anchorMin;
@@ -537,7 +532,6 @@ public partial class DiceSwipeControl : MonoBehaviour
             P2Enemy.sizeDelta = P3Enemy.sizeDelta;
 
 
-            RectTransform t2 = P1Auto;
             RectTransform tt2 = P2Auto;
             P1Auto.anchorMax = tt2.anchorMax;
             P1Auto.anchorMin = tt2.anchorMin;
@@ -549,7 +543,6 @@ public partial class DiceSwipeControl : MonoBehaviour
             P2Auto.sizeDelta = P3Auto.sizeDelta;
 
 
-            RectTransform t3 = P1Stopper;
             RectTransform tt6 = P2Stopper;
             P1Stopper.anchorMax = tt6.anchorMax;
             P1Stopper.anchorMin = tt6.anchorMin;
@@ -778,41 +771,41 @@ public partial class DiceSwipeControl : MonoBehaviour
 
 
 
-    public void EnemyPlacerMultiPlayerReceive(int n, int b) {
+    public void EnemyPlacerMultiPlayerReceive(int placerIndex, int pointIndex) {
 
-        int random;
+        int prefabIndex;
         // The placer index is split into three bands to pick the prefab: 0 to 32 gives prefab 0,
-        // 33 to 64 gives prefab 1, 65 and above gives prefab 2. For example, n = 40 places prefab
-        // 1.
-        if (n < 33)
+        // 33 to 64 gives prefab 1, 65 and above gives prefab 2. For example, placerIndex = 40 places
+        // prefab 1.
+        if (placerIndex < 33)
         {
-            random = 0;
+            prefabIndex = 0;
         }
-        else if (n < 65)
+        else if (placerIndex < 65)
         {
-            random = 1;
+            prefabIndex = 1;
         }
         else
         {
-            random = 2;
+            prefabIndex = 2;
         }
 
-        // EnemiesPoints[b] must have a parent; the enemy is parented to it and the parent is
-        // renamed "Aquired" to mark that spot as taken.
-        g = Instantiate(EnimesPrefab[random], EnemiesPoints[b].transform.position, EnemiesPoints[b].transform.rotation);
-        g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[b].transform.parent;
-        g.transform.parent = EnemiesPoints[b].transform.parent.gameObject.transform;
-        EnemiesPoints[b].transform.parent.gameObject.name = "Aquired";
+        // EnemiesPoints[pointIndex] must have a parent; the enemy is parented to it and the parent
+        // is renamed "Aquired" to mark that spot as taken.
+        g = Instantiate(EnimesPrefab[prefabIndex], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+        g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+        g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
+        EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
 
 
 
         // The label is set to "E" but drawn clear, so the placer shows only the enemy sprite while
         // still carrying the text.
-        EnemyPlacer[n].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-        EnemyPlacer[n].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+        EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+        EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
 
 
-        EnemyPlacer[n].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+        EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
 
         // Which player's placer count goes down depends on which placer button is interactable,
         // not on playerNumber.
