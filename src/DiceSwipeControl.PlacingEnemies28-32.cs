@@ -9,13 +9,13 @@ public partial class DiceSwipeControl : MonoBehaviour
     public void PlacingEnemies28()
     {
         //for this placer this would be the value used to replace at that position
-        int EnemyPlacerNumber = 28;
+        int placerIndex = 28;
 
-        /////this is the number corresponding to the call of the index for array for placer
-        int EnemyPlaceTextChangerIndex = 26;
+        /////this is the number corresponding to the call of the index for array for points
+        int pointIndex = 26;
 
         //enemy and powerup limiter all around
-        if (EnemiesPoints[EnemyPlaceTextChangerIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex + 4].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired")
         {
             //we got the rules
             Debug.Log("sorry can't place more than 4 consective points");
@@ -29,21 +29,21 @@ public partial class DiceSwipeControl : MonoBehaviour
         // This run is point 25 plus points 27 to 29. Each run check looks only at the four
         // neighbours. The target point itself is judged by the text test below, so a taken target
         // with free neighbours passes these checks and is caught there.
-        if (EnemiesPoints[EnemyPlaceTextChangerIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             //we got the rules
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
         // This run has the target in the middle: points 24, 25, 27 and 28.
-        if (EnemiesPoints[EnemyPlaceTextChangerIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             //we got the rules
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
         // This run is points 23 to 25 plus point 27.
-        if (EnemiesPoints[EnemyPlaceTextChangerIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             //we got the rules
             Debug.Log("sorry can't place more than 4 consective points");
@@ -52,7 +52,7 @@ public partial class DiceSwipeControl : MonoBehaviour
         // This run is the four points before the target, 22 to 25. The indices are plain offsets
         // with no wrap-around past either end of EnemiesPoints, so every index from 22 to 30 must
         // exist here.
-        if (EnemiesPoints[EnemyPlaceTextChangerIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             //we got the rules
             Debug.Log("sorry can't place more than 4 consective points");
@@ -64,11 +64,11 @@ public partial class DiceSwipeControl : MonoBehaviour
         // EnemiesPoints by a number two lower (26). Every method in this file keeps that offset of
         // two, and the two arrays must stay aligned that way.
         if (
-                (EnemyPlacer[EnemyPlacerNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E") ||
-                (EnemyPlacer[EnemyPlacerNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T") ||
-                (EnemyPlacer[EnemyPlacerNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1") ||
-                (EnemyPlacer[EnemyPlacerNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2") ||
-                (EnemyPlacer[EnemyPlacerNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+                (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E") ||
+                (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T") ||
+                (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1") ||
+                (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2") ||
+                (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
                 )
         {
             // This refusal closes every placer and shows ErrorText1, whereas the run checks above
@@ -93,29 +93,29 @@ public partial class DiceSwipeControl : MonoBehaviour
             // never reaches the opponent. It is sent before the local prefab is created.
             // PlayerPrefs.GetInt gives 0 for a missing key, so with "quickgame" unset nothing is
             // shared.
-            onlinePart.EnemyPlacerMultiplayer(EnemyPlacerNumber, EnemyPlaceTextChangerIndex);
+            onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
         }
 
         // The enemy takes the position and rotation of the chosen point.
         g = Instantiate(EnimesPrefab[0],
-             EnemiesPoints[EnemyPlaceTextChangerIndex].gameObject.transform.position,
-             EnemiesPoints[EnemyPlaceTextChangerIndex].gameObject.transform.rotation);
+             EnemiesPoints[pointIndex].gameObject.transform.position,
+             EnemiesPoints[pointIndex].gameObject.transform.rotation);
         // The rotater's target and the new parent set on the next line are the same transform, the
         // point's parent.
-        g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[EnemyPlaceTextChangerIndex].gameObject.transform.parent;
+        g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].gameObject.transform.parent;
         // Parenting makes the enemy follow any movement of the point's parent.
-        g.transform.parent = EnemiesPoints[EnemyPlaceTextChangerIndex].gameObject.transform.parent.gameObject.transform;
+        g.transform.parent = EnemiesPoints[pointIndex].gameObject.transform.parent.gameObject.transform;
         // Renaming the parent to "Aquired" is the only state the run checks read, so it must
         // happen on every successful placement. The "E" written next is what the occupied test
         // reads. Setting its colour to clear hides it on screen while it still works as the
         // marker.
-        EnemiesPoints[EnemyPlaceTextChangerIndex].gameObject.transform.parent.gameObject.name = "Aquired";
+        EnemiesPoints[pointIndex].gameObject.transform.parent.gameObject.name = "Aquired";
         //update change text
-        EnemyPlacer[EnemyPlacerNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+        EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
         //make text color transparent
-        EnemyPlacer[EnemyPlacerNumber].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+        EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
         //change the sprite to prefab icon
-        EnemyPlacer[EnemyPlacerNumber].gameObject.GetComponent<Image>().sprite = EnemyPlaceEnemy;
+        EnemyPlacer[placerIndex].gameObject.GetComponent<Image>().sprite = EnemyPlaceEnemy;
 
         //enemy and powerup Placers toggler gonnada be toggling off all over again after the action is performed
         for (int i = 0; i < EnemyPlacer.Length; i++)
@@ -156,38 +156,38 @@ public partial class DiceSwipeControl : MonoBehaviour
     public void PlacingEnemies29()
     {
         //for this placer this would be the value used to replace at that position
-        int EnemyPlacerNumber = 29;
+        int placerIndex = 29;
 
-        //this is the number corresponding to the call of the index for array for placer
-        int EnemyPlaceTextChangerIndex = 27;
+        //this is the number corresponding to the call of the index for array for points
+        int pointIndex = 27;
 
         //enemy and powerup limiter all around
-        if (EnemiesPoints[EnemyPlaceTextChangerIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex + 4].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired")
         {
             //we got the rules
             Debug.Log("sorry can't place more than 4 consective points");
             // Like every run refusal, this returns with the placers still open and no error panel.
             return;
         }
-        if (EnemiesPoints[EnemyPlaceTextChangerIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             //we got the rules
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[EnemyPlaceTextChangerIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             //we got the rules
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[EnemyPlaceTextChangerIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             //we got the rules
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[EnemyPlaceTextChangerIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             //we got the rules
             Debug.Log("sorry can't place more than 4 consective points");
@@ -196,11 +196,11 @@ public partial class DiceSwipeControl : MonoBehaviour
 
         // EnemyPlacer[29] is paired with EnemiesPoints[27], keeping the offset of two.
         if (
-                (EnemyPlacer[EnemyPlacerNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E") ||
-                (EnemyPlacer[EnemyPlacerNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T") ||
-                (EnemyPlacer[EnemyPlacerNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1") ||
-                (EnemyPlacer[EnemyPlacerNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2") ||
-                (EnemyPlacer[EnemyPlacerNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+                (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E") ||
+                (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T") ||
+                (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1") ||
+                (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2") ||
+                (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
                 )
         {
             Debug.Log("can't place enemy here");
@@ -221,22 +221,22 @@ public partial class DiceSwipeControl : MonoBehaviour
         {
             // Shared only once both rule checks have passed, and before the local enemy is
             // created.
-            onlinePart.EnemyPlacerMultiplayer(EnemyPlacerNumber, EnemyPlaceTextChangerIndex);
+            onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
         }
 
         g = Instantiate(EnimesPrefab[0],
-             EnemiesPoints[EnemyPlaceTextChangerIndex].gameObject.transform.position,
-             EnemiesPoints[EnemyPlaceTextChangerIndex].gameObject.transform.rotation);
-        g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[EnemyPlaceTextChangerIndex].gameObject.transform.parent;
-        g.transform.parent = EnemiesPoints[EnemyPlaceTextChangerIndex].gameObject.transform.parent.gameObject.transform;
+             EnemiesPoints[pointIndex].gameObject.transform.position,
+             EnemiesPoints[pointIndex].gameObject.transform.rotation);
+        g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].gameObject.transform.parent;
+        g.transform.parent = EnemiesPoints[pointIndex].gameObject.transform.parent.gameObject.transform;
         // This name is what the run checks of nearby points read when deciding later placements.
-        EnemiesPoints[EnemyPlaceTextChangerIndex].gameObject.transform.parent.gameObject.name = "Aquired";
+        EnemiesPoints[pointIndex].gameObject.transform.parent.gameObject.name = "Aquired";
         //update change text
-        EnemyPlacer[EnemyPlacerNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+        EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
         //make text color transparent
-        EnemyPlacer[EnemyPlacerNumber].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+        EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
         //change the sprite to prefab icon
-        EnemyPlacer[EnemyPlacerNumber].gameObject.GetComponent<Image>().sprite = EnemyPlaceEnemy;
+        EnemyPlacer[placerIndex].gameObject.GetComponent<Image>().sprite = EnemyPlaceEnemy;
 
         //enemy and powerup Placers toggler gonnada be toggling off all over again after the action is performed
         for (int i = 0; i < EnemyPlacer.Length; i++)
@@ -270,37 +270,37 @@ public partial class DiceSwipeControl : MonoBehaviour
     public void PlacingEnemies30()
     {
         //for this placer this would be the value used to replace at that position
-        int EnemyPlacerNumber = 30;
+        int placerIndex = 30;
 
-        //this is the number corresponding to the call of the index for array for placer
-        int EnemyPlaceTextChangerIndex = 28;
+        //this is the number corresponding to the call of the index for array for points
+        int pointIndex = 28;
 
         //enemy and powerup limiter all around
-        if (EnemiesPoints[EnemyPlaceTextChangerIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex + 4].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired")
         {
             //we got the rules
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[EnemyPlaceTextChangerIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             //we got the rules
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[EnemyPlaceTextChangerIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             //we got the rules
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[EnemyPlaceTextChangerIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             //we got the rules
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[EnemyPlaceTextChangerIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             //we got the rules
             Debug.Log("sorry can't place more than 4 consective points");
@@ -310,11 +310,11 @@ public partial class DiceSwipeControl : MonoBehaviour
         // EnemyPlacer[30] is paired with EnemiesPoints[28]. The hidden "E" left by an earlier
         // placement still blocks this point.
         if (
-                (EnemyPlacer[EnemyPlacerNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E") ||
-                (EnemyPlacer[EnemyPlacerNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T") ||
-                (EnemyPlacer[EnemyPlacerNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1") ||
-                (EnemyPlacer[EnemyPlacerNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2") ||
-                (EnemyPlacer[EnemyPlacerNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+                (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E") ||
+                (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T") ||
+                (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1") ||
+                (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2") ||
+                (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
                 )
         {
             Debug.Log("can't place enemy here");
@@ -335,22 +335,22 @@ public partial class DiceSwipeControl : MonoBehaviour
         {
             // Shared only once both rule checks have passed, and before the local enemy is
             // created.
-            onlinePart.EnemyPlacerMultiplayer(EnemyPlacerNumber, EnemyPlaceTextChangerIndex);
+            onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
         }
 
         g = Instantiate(EnimesPrefab[0],
-             EnemiesPoints[EnemyPlaceTextChangerIndex].gameObject.transform.position,
-             EnemiesPoints[EnemyPlaceTextChangerIndex].gameObject.transform.rotation);
-        g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[EnemyPlaceTextChangerIndex].gameObject.transform.parent;
-        g.transform.parent = EnemiesPoints[EnemyPlaceTextChangerIndex].gameObject.transform.parent.gameObject.transform;
+             EnemiesPoints[pointIndex].gameObject.transform.position,
+             EnemiesPoints[pointIndex].gameObject.transform.rotation);
+        g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].gameObject.transform.parent;
+        g.transform.parent = EnemiesPoints[pointIndex].gameObject.transform.parent.gameObject.transform;
         // Marks point 28 as taken for the run checks of points 24 to 32.
-        EnemiesPoints[EnemyPlaceTextChangerIndex].gameObject.transform.parent.gameObject.name = "Aquired";
+        EnemiesPoints[pointIndex].gameObject.transform.parent.gameObject.name = "Aquired";
         //update change text
-        EnemyPlacer[EnemyPlacerNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+        EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
         //make text color transparent
-        EnemyPlacer[EnemyPlacerNumber].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+        EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
         //change the sprite to prefab icon
-        EnemyPlacer[EnemyPlacerNumber].gameObject.GetComponent<Image>().sprite = EnemyPlaceEnemy;
+        EnemyPlacer[placerIndex].gameObject.GetComponent<Image>().sprite = EnemyPlaceEnemy;
 
         //enemy and powerup Placers toggler gonnada be toggling off all over again after the action is performed
         for (int i = 0; i < EnemyPlacer.Length; i++)
@@ -383,37 +383,37 @@ public partial class DiceSwipeControl : MonoBehaviour
     public void PlacingEnemies31()
     {
         //for this placer this would be the value used to replace at that position
-        int EnemyPlacerNumber = 31;
+        int placerIndex = 31;
 
-        //this is the number corresponding to the call of the index for array for placer
-        int EnemyPlaceTextChangerIndex = 29;
+        //this is the number corresponding to the call of the index for array for points
+        int pointIndex = 29;
 
         //enemy and powerup limiter all around
-        if (EnemiesPoints[EnemyPlaceTextChangerIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex + 4].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired")
         {
             //we got the rules
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[EnemyPlaceTextChangerIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             //we got the rules
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[EnemyPlaceTextChangerIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             //we got the rules
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[EnemyPlaceTextChangerIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             //we got the rules
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[EnemyPlaceTextChangerIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             //we got the rules
             Debug.Log("sorry can't place more than 4 consective points");
@@ -422,11 +422,11 @@ public partial class DiceSwipeControl : MonoBehaviour
 
         // EnemyPlacer[31] is paired with EnemiesPoints[29].
         if (
-                (EnemyPlacer[EnemyPlacerNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E") ||
-                (EnemyPlacer[EnemyPlacerNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T") ||
-                (EnemyPlacer[EnemyPlacerNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1") ||
-                (EnemyPlacer[EnemyPlacerNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2") ||
-                (EnemyPlacer[EnemyPlacerNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+                (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E") ||
+                (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T") ||
+                (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1") ||
+                (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2") ||
+                (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
                 )
         {
             Debug.Log("can't place enemy here");
@@ -447,22 +447,22 @@ public partial class DiceSwipeControl : MonoBehaviour
         {
             // Shared only once both rule checks have passed, and before the local enemy is
             // created.
-            onlinePart.EnemyPlacerMultiplayer(EnemyPlacerNumber, EnemyPlaceTextChangerIndex);
+            onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
         }
 
         g = Instantiate(EnimesPrefab[0],
-             EnemiesPoints[EnemyPlaceTextChangerIndex].gameObject.transform.position,
-             EnemiesPoints[EnemyPlaceTextChangerIndex].gameObject.transform.rotation);
-        g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[EnemyPlaceTextChangerIndex].gameObject.transform.parent;
-        g.transform.parent = EnemiesPoints[EnemyPlaceTextChangerIndex].gameObject.transform.parent.gameObject.transform;
+             EnemiesPoints[pointIndex].gameObject.transform.position,
+             EnemiesPoints[pointIndex].gameObject.transform.rotation);
+        g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].gameObject.transform.parent;
+        g.transform.parent = EnemiesPoints[pointIndex].gameObject.transform.parent.gameObject.transform;
         // Marks point 29 as taken for the run checks of points 25 to 33.
-        EnemiesPoints[EnemyPlaceTextChangerIndex].gameObject.transform.parent.gameObject.name = "Aquired";
+        EnemiesPoints[pointIndex].gameObject.transform.parent.gameObject.name = "Aquired";
         //update change text
-        EnemyPlacer[EnemyPlacerNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+        EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
         //make text color transparent
-        EnemyPlacer[EnemyPlacerNumber].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+        EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
         //change the sprite to prefab icon
-        EnemyPlacer[EnemyPlacerNumber].gameObject.GetComponent<Image>().sprite = EnemyPlaceEnemy;
+        EnemyPlacer[placerIndex].gameObject.GetComponent<Image>().sprite = EnemyPlaceEnemy;
 
         //enemy and powerup Placers toggler gonnada be toggling off all over again after the action is performed
         for (int i = 0; i < EnemyPlacer.Length; i++)
@@ -495,37 +495,37 @@ public partial class DiceSwipeControl : MonoBehaviour
     public void PlacingEnemies32()
     {
         //for this placer this would be the value used to replace at that position
-        int EnemyPlacerNumber = 32;
+        int placerIndex = 32;
 
-        //this is the number corresponding to the call of the index for array for placer
-        int EnemyPlaceTextChangerIndex = 30;
+        //this is the number corresponding to the call of the index for array for points
+        int pointIndex = 30;
 
         //enemy and powerup limiter all around
-        if (EnemiesPoints[EnemyPlaceTextChangerIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex + 4].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired")
         {
             //we got the rules
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[EnemyPlaceTextChangerIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             //we got the rules
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[EnemyPlaceTextChangerIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             //we got the rules
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[EnemyPlaceTextChangerIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             //we got the rules
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[EnemyPlaceTextChangerIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemyPlaceTextChangerIndex - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             //we got the rules
             Debug.Log("sorry can't place more than 4 consective points");
@@ -535,11 +535,11 @@ public partial class DiceSwipeControl : MonoBehaviour
         // EnemyPlacer[32] is paired with EnemiesPoints[30], so EnemyPlacer needs at least 33
         // entries.
         if (
-                (EnemyPlacer[EnemyPlacerNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E") ||
-                (EnemyPlacer[EnemyPlacerNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T") ||
-                (EnemyPlacer[EnemyPlacerNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1") ||
-                (EnemyPlacer[EnemyPlacerNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2") ||
-                (EnemyPlacer[EnemyPlacerNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+                (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E") ||
+                (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T") ||
+                (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1") ||
+                (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2") ||
+                (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
                 )
         {
             Debug.Log("can't place enemy here");
@@ -560,22 +560,22 @@ public partial class DiceSwipeControl : MonoBehaviour
         {
             // Shared only once both rule checks have passed, and before the local enemy is
             // created.
-            onlinePart.EnemyPlacerMultiplayer(EnemyPlacerNumber, EnemyPlaceTextChangerIndex);
+            onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
         }
 
         g = Instantiate(EnimesPrefab[0],
-             EnemiesPoints[EnemyPlaceTextChangerIndex].gameObject.transform.position,
-             EnemiesPoints[EnemyPlaceTextChangerIndex].gameObject.transform.rotation);
-        g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[EnemyPlaceTextChangerIndex].gameObject.transform.parent;
-        g.transform.parent = EnemiesPoints[EnemyPlaceTextChangerIndex].gameObject.transform.parent.gameObject.transform;
+             EnemiesPoints[pointIndex].gameObject.transform.position,
+             EnemiesPoints[pointIndex].gameObject.transform.rotation);
+        g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].gameObject.transform.parent;
+        g.transform.parent = EnemiesPoints[pointIndex].gameObject.transform.parent.gameObject.transform;
         // Marks point 30 as taken for the run checks of points 26 to 34.
-        EnemiesPoints[EnemyPlaceTextChangerIndex].gameObject.transform.parent.gameObject.name = "Aquired";
+        EnemiesPoints[pointIndex].gameObject.transform.parent.gameObject.name = "Aquired";
         //update change text
-        EnemyPlacer[EnemyPlacerNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+        EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
         //make text color transparent
-        EnemyPlacer[EnemyPlacerNumber].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+        EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
         //change the sprite to prefab icon
-        EnemyPlacer[EnemyPlacerNumber].gameObject.GetComponent<Image>().sprite = EnemyPlaceEnemy;
+        EnemyPlacer[placerIndex].gameObject.GetComponent<Image>().sprite = EnemyPlaceEnemy;
 
         //enemy and powerup Placers toggler gonnada be toggling off all over again after the action is performed
         for (int i = 0; i < EnemyPlacer.Length; i++)
