@@ -4,7 +4,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
 
     /// <summary>
     /// Button handler for board spot 8. Each PlacingEnemiesN method is the same routine with two
-    /// fixed indices: Enemypos picks the button in EnemyPlacer and EnemiesPointElement picks the
+    /// fixed indices: placerIndex picks the button in EnemyPlacer and pointIndex picks the
     /// world point in EnemiesPoints. Here the point index is always the button index minus two (8
     /// to 6).
     /// </summary>
@@ -12,15 +12,15 @@ public partial class DiceSwipeControl : MonoBehaviour {
     {
         // Index into EnemyPlacer. The same number is sent to the opponent, so it must match the
         // button index on both clients.
-        int Enemypos = 8;
+        int placerIndex = 8;
         // Index into EnemiesPoints. The five checks below read from 6 - 4 = 2 up to 6 + 4 = 10, so
         // the array needs at least eleven entries.
-        int EnemiesPointElement = 6;
+        int pointIndex = 6;
         // A point counts as occupied when its parent object is named "Aquired". The five checks
         // cover every run of five that would contain this point: four to the right, three right
         // and one left, two and two, one right and three left, and four to the left. If any run is
         // already full apart from this point, the placement is refused.
-        if (EnemiesPoints[EnemiesPointElement + 1].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement + 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement + 3].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement + 4].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             // This refusal returns before any UI change. The placer buttons stay active and no
@@ -28,24 +28,24 @@ public partial class DiceSwipeControl : MonoBehaviour {
             return;
         }
 
-        if (EnemiesPoints[EnemiesPointElement + 1].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement + 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement + 3].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[EnemiesPointElement + 1].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement + 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement - 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[EnemiesPointElement + 1].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement - 3].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement - 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[EnemiesPointElement - 4].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement - 3].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement - 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
@@ -57,7 +57,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
         // The spot's label text marks what stands on it: "E" for an enemy, "T" for a trap, "P1",
         // "P2" or "P1&2" for players. Any of these blocks the placement. The label is set to "E"
         // below when an enemy is placed, so the same spot can never take a second enemy.
-        if (EnemyPlacer[Enemypos].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[Enemypos].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[Enemypos].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[Enemypos].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[Enemypos].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+        if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
         {
             Debug.Log("can't place enemy here");
             // All placer buttons are hidden before the error shows, so the player cannot pick
@@ -82,7 +82,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
         // sent.
         if (PlayerPrefs.GetInt("quickgame") == 1)
         {
-            onlinePart.EnemyPlacerMultiplayer(Enemypos, EnemiesPointElement);
+            onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
         }
 
 
@@ -91,20 +91,20 @@ public partial class DiceSwipeControl : MonoBehaviour {
 
         // The enemy is spawned at the board point's position and rotation, using the first prefab
         // in EnimesPrefab.
-        g = Instantiate(EnimesPrefab[0], EnemiesPoints[EnemiesPointElement].transform.position, EnemiesPoints[EnemiesPointElement].transform.rotation);
+        g = Instantiate(EnimesPrefab[0], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
         // The enemy's rotation script targets the point's parent, which is the same object the
         // enemy is parented to on the next line.
-        g.GetComponent<enemyRotaterScript>().target = (EnemiesPoints[EnemiesPointElement].transform.parent);
-        g.transform.parent = EnemiesPoints[EnemiesPointElement].transform.parent.gameObject.transform;
+        g.GetComponent<enemyRotaterScript>().target = (EnemiesPoints[pointIndex].transform.parent);
+        g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
         // Renaming the parent to "Aquired" is what the five-in-a-row checks read, in this method
         // and in the neighbouring ones. If this line were removed, enemies would never count
         // toward a run.
-        EnemiesPoints[EnemiesPointElement].transform.parent.gameObject.name = "Aquired";
+        EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
         // Setting the label to "E" makes the occupied-spot check refuse this spot next time. The
         // text is made clear so only the new sprite shows.
-        EnemyPlacer[Enemypos].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-        EnemyPlacer[Enemypos].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-        EnemyPlacer[Enemypos].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+        EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+        EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+        EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
 
         // All placer buttons are hidden after a successful placement, so only one enemy is placed
         // per selection.
@@ -150,33 +150,33 @@ public partial class DiceSwipeControl : MonoBehaviour {
     /// </summary>
     public void PlacingEnemies9()
     {
-        int Enemypos = 9;
-        int EnemiesPointElement = 7;
+        int placerIndex = 9;
+        int pointIndex = 7;
         // Runs of five through point 7: 7-11, 6-10, 5-9, 4-8 and 3-7.
-        if (EnemiesPoints[EnemiesPointElement + 1].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement + 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement + 3].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement + 4].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[EnemiesPointElement + 1].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement + 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement + 3].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[EnemiesPointElement + 1].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement + 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement - 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[EnemiesPointElement + 1].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement - 3].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement - 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[EnemiesPointElement - 4].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement - 3].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement - 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
@@ -185,7 +185,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
 
 
 
-        if (EnemyPlacer[Enemypos].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[Enemypos].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[Enemypos].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[Enemypos].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[Enemypos].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+        if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
         {
             Debug.Log("can't place enemy here");
             for (int i = 0; i < EnemyPlacer.Length; i++)
@@ -204,20 +204,20 @@ public partial class DiceSwipeControl : MonoBehaviour {
         // The online message is sent only after both checks pass, as in PlacingEnemies8.
         if (PlayerPrefs.GetInt("quickgame") == 1)
         {
-            onlinePart.EnemyPlacerMultiplayer(Enemypos, EnemiesPointElement);
+            onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
         }
 
 
 
 
 
-        g = Instantiate(EnimesPrefab[0], EnemiesPoints[EnemiesPointElement].transform.position, EnemiesPoints[EnemiesPointElement].transform.rotation);
-        g.GetComponent<enemyRotaterScript>().target = (EnemiesPoints[EnemiesPointElement].transform.parent);
-        g.transform.parent = EnemiesPoints[EnemiesPointElement].transform.parent.gameObject.transform;
-        EnemiesPoints[EnemiesPointElement].transform.parent.gameObject.name = "Aquired";
-        EnemyPlacer[Enemypos].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-        EnemyPlacer[Enemypos].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-        EnemyPlacer[Enemypos].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+        g = Instantiate(EnimesPrefab[0], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+        g.GetComponent<enemyRotaterScript>().target = (EnemiesPoints[pointIndex].transform.parent);
+        g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
+        EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
+        EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+        EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+        EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
 
         for (int i = 0; i < EnemyPlacer.Length; i++)
         {
@@ -254,33 +254,33 @@ public partial class DiceSwipeControl : MonoBehaviour {
     /// </summary>
     public void PlacingEnemies10()
     {
-        int Enemypos = 10;
-        int EnemiesPointElement = 8;
+        int placerIndex = 10;
+        int pointIndex = 8;
         // Runs of five through point 8: 8-12, 7-11, 6-10, 5-9 and 4-8.
-        if (EnemiesPoints[EnemiesPointElement + 1].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement + 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement + 3].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement + 4].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[EnemiesPointElement + 1].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement + 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement + 3].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[EnemiesPointElement + 1].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement + 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement - 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[EnemiesPointElement + 1].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement - 3].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement - 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[EnemiesPointElement - 4].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement - 3].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement - 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
@@ -290,7 +290,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
 
 
 
-        if (EnemyPlacer[Enemypos].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[Enemypos].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[Enemypos].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[Enemypos].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[Enemypos].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+        if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
         {
             Debug.Log("can't place enemy here");
             for (int i = 0; i < EnemyPlacer.Length; i++)
@@ -311,18 +311,18 @@ public partial class DiceSwipeControl : MonoBehaviour {
 
         if (PlayerPrefs.GetInt("quickgame") == 1)
         {
-            onlinePart.EnemyPlacerMultiplayer(Enemypos, EnemiesPointElement);
+            onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
         }
 
 
 
-        g = Instantiate(EnimesPrefab[0], EnemiesPoints[EnemiesPointElement].transform.position, EnemiesPoints[EnemiesPointElement].transform.rotation);
-        g.GetComponent<enemyRotaterScript>().target = (EnemiesPoints[EnemiesPointElement].transform.parent);
-        g.transform.parent = EnemiesPoints[EnemiesPointElement].transform.parent.gameObject.transform;
-        EnemiesPoints[EnemiesPointElement].transform.parent.gameObject.name = "Aquired";
-        EnemyPlacer[Enemypos].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-        EnemyPlacer[Enemypos].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-        EnemyPlacer[Enemypos].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+        g = Instantiate(EnimesPrefab[0], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+        g.GetComponent<enemyRotaterScript>().target = (EnemiesPoints[pointIndex].transform.parent);
+        g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
+        EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
+        EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+        EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+        EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
 
         for (int i = 0; i < EnemyPlacer.Length; i++)
         {
@@ -358,33 +358,33 @@ public partial class DiceSwipeControl : MonoBehaviour {
     /// </summary>
     public void PlacingEnemies11()
     {
-        int Enemypos = 11;
-        int EnemiesPointElement = 9;
+        int placerIndex = 11;
+        int pointIndex = 9;
         // Point 9 + 4 = 13 must exist in EnemiesPoints, or this check throws before any placement.
-        if (EnemiesPoints[EnemiesPointElement + 1].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement + 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement + 3].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement + 4].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[EnemiesPointElement + 1].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement + 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement + 3].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[EnemiesPointElement + 1].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement + 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement - 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[EnemiesPointElement + 1].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement - 3].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement - 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[EnemiesPointElement - 4].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement - 3].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement - 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
@@ -395,7 +395,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
 
 
 
-        if (EnemyPlacer[Enemypos].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[Enemypos].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[Enemypos].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[Enemypos].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[Enemypos].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+        if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
         {
             Debug.Log("can't place enemy here");
             for (int i = 0; i < EnemyPlacer.Length; i++)
@@ -418,18 +418,18 @@ public partial class DiceSwipeControl : MonoBehaviour {
 
         if (PlayerPrefs.GetInt("quickgame") == 1)
         {
-            onlinePart.EnemyPlacerMultiplayer(Enemypos, EnemiesPointElement);
+            onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
         }
 
 
 
-        g = Instantiate(EnimesPrefab[0], EnemiesPoints[EnemiesPointElement].transform.position, EnemiesPoints[EnemiesPointElement].transform.rotation);
-        g.GetComponent<enemyRotaterScript>().target = (EnemiesPoints[EnemiesPointElement].transform.parent);
-        g.transform.parent = EnemiesPoints[EnemiesPointElement].transform.parent.gameObject.transform;
-        EnemiesPoints[EnemiesPointElement].transform.parent.gameObject.name = "Aquired";
-        EnemyPlacer[Enemypos].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-        EnemyPlacer[Enemypos].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-        EnemyPlacer[Enemypos].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+        g = Instantiate(EnimesPrefab[0], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+        g.GetComponent<enemyRotaterScript>().target = (EnemiesPoints[pointIndex].transform.parent);
+        g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
+        EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
+        EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+        EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+        EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
 
         for (int i = 0; i < EnemyPlacer.Length; i++)
         {
@@ -470,33 +470,33 @@ public partial class DiceSwipeControl : MonoBehaviour {
     /// </summary>
     public void PlacingEnemies12()
     {
-        int Enemypos = 12;
-        int EnemiesPointElement = 10;
+        int placerIndex = 12;
+        int pointIndex = 10;
         // Runs of five through point 10: 10-14, 9-13, 8-12, 7-11 and 6-10.
-        if (EnemiesPoints[EnemiesPointElement + 1].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement + 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement + 3].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement + 4].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[EnemiesPointElement + 1].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement + 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement + 3].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[EnemiesPointElement + 1].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement + 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement - 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
 
-        if (EnemiesPoints[EnemiesPointElement + 1].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement - 3].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement - 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[EnemiesPointElement - 4].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement - 3].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement - 2].transform.parent.name == "Aquired" && EnemiesPoints[EnemiesPointElement - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
@@ -506,7 +506,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
 
 
 
-        if (EnemyPlacer[Enemypos].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[Enemypos].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[Enemypos].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[Enemypos].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[Enemypos].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+        if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
         {
             Debug.Log("can't place enemy here");
             for (int i = 0; i < EnemyPlacer.Length; i++)
@@ -526,21 +526,21 @@ public partial class DiceSwipeControl : MonoBehaviour {
 
 
 
-        // Enemypos 12 and point 10 are sent together. The receiving side gets both indices rather
+        // Placer 12 and point 10 are sent together. The receiving side gets both indices rather
         // than working one out from the other.
         if (PlayerPrefs.GetInt("quickgame") == 1)
         {
-            onlinePart.EnemyPlacerMultiplayer(Enemypos, EnemiesPointElement);
+            onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
         }
 
 
-        g = Instantiate(EnimesPrefab[0], EnemiesPoints[EnemiesPointElement].transform.position, EnemiesPoints[EnemiesPointElement].transform.rotation);
-        g.GetComponent<enemyRotaterScript>().target = (EnemiesPoints[EnemiesPointElement].transform.parent);
-        g.transform.parent = EnemiesPoints[EnemiesPointElement].transform.parent.gameObject.transform;
-        EnemiesPoints[EnemiesPointElement].transform.parent.gameObject.name = "Aquired";
-        EnemyPlacer[Enemypos].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-        EnemyPlacer[Enemypos].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-        EnemyPlacer[Enemypos].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+        g = Instantiate(EnimesPrefab[0], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+        g.GetComponent<enemyRotaterScript>().target = (EnemiesPoints[pointIndex].transform.parent);
+        g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
+        EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
+        EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+        EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+        EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
 
         for (int i = 0; i < EnemyPlacer.Length; i++)
         {
