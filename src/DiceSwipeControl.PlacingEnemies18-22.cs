@@ -10,35 +10,35 @@ public partial class DiceSwipeControl : MonoBehaviour
 	public void PlacingEnemies18()
 	{
 		// Indexes EnemyPlacer, the tappable squares whose child Text holds the square's mark.
-		int switchPlacer = 18;
+		int placerIndex = 18;
 		// Indexes EnemiesPoints. Each point's parent is renamed "Aquired" once it holds an enemy.
-		int switchPoints = 16;
+		int pointIndex = 16;
 		// These five checks cover every run of five that would include point 16 with four occupied
 		// neighbours: 17-20; 15 and 17-19; 14-15 and 17-18; 13-15 and 17; 12-15. So EnemiesPoints
-		// must have valid entries from switchPoints-4 to switchPoints+4, here 12 to 20.
-		if(EnemiesPoints[switchPoints+1].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints+2].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints+3].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints+4].transform.parent.name == "Aquired")
+		// must have valid entries from pointIndex-4 to pointIndex+4, here 12 to 20.
+		if(EnemiesPoints[pointIndex+1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex+2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex+3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex+4].transform.parent.name == "Aquired")
 		{
 			// This rejection returns before the placers are hidden or the error panel is shown, so
 			// only the log records it.
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
-		if(EnemiesPoints[switchPoints+1].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints+2].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints+3].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints-1].transform.parent.name == "Aquired")
+		if(EnemiesPoints[pointIndex+1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex+2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex+3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex-1].transform.parent.name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
-		if(EnemiesPoints[switchPoints+1].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints+2].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints-2].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints-1].transform.parent.name == "Aquired")
+		if(EnemiesPoints[pointIndex+1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex+2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex-2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex-1].transform.parent.name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
-		if(EnemiesPoints[switchPoints+1].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints-3].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints-2].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints-1].transform.parent.name == "Aquired")
+		if(EnemiesPoints[pointIndex+1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex-3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex-2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex-1].transform.parent.name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
-		if(EnemiesPoints[switchPoints-4].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints-3].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints-2].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints-1].transform.parent.name == "Aquired")
+		if(EnemiesPoints[pointIndex-4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex-3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex-2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex-1].transform.parent.name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
@@ -46,11 +46,11 @@ public partial class DiceSwipeControl : MonoBehaviour
 		
 		// The marks "E", "T", "P1", "P2" and "P1&2" block placement. The run check above reads
 		// parent names instead of these marks, so both must be kept in step.
-		if(EnemyPlacer[switchPlacer].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || 
-		   EnemyPlacer[switchPlacer].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || 
-		   EnemyPlacer[switchPlacer].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || 
-		   EnemyPlacer[switchPlacer].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || 
-		   EnemyPlacer[switchPlacer].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+		if(EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || 
+		   EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || 
+		   EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || 
+		   EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || 
+		   EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
 		{
 			Debug.Log("can't place enemy here");
 			// Every placer is hidden, so the board goes back to its non-placing state after a
@@ -69,25 +69,25 @@ public partial class DiceSwipeControl : MonoBehaviour
 			// same placer and point pair can be replayed on the other side.
 			if(PlayerPrefs.GetInt("quickgame") == 1)
 			{
-				onlinePart.EnemyPlacerMultiplayer(switchPlacer,switchPoints);
+				onlinePart.EnemyPlacerMultiplayer(placerIndex,pointIndex);
 			}
 			
 			// g is a field, so it holds the most recently spawned enemy after this method returns.
-			g = Instantiate(EnimesPrefab[0],EnemiesPoints[switchPoints].transform.position,EnemiesPoints[switchPoints].transform.rotation);			
+			g = Instantiate(EnimesPrefab[0],EnemiesPoints[pointIndex].transform.position,EnemiesPoints[pointIndex].transform.rotation);			
 			// The rotater is aimed at the point's parent, the same object that is renamed below.
-			g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[switchPoints].transform.parent;		
+			g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;		
 			// Parenting the enemy to the point's parent keeps it with the square it was placed on.
-			g.transform.parent = EnemiesPoints[switchPoints].transform.parent.gameObject.transform;
+			g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
 			// This rename is what later run checks test for. Without it, this point would never
 			// count towards a run of five.
-			EnemiesPoints[switchPoints].transform.parent.gameObject.name = "Aquired";
+			EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
 			
 			// Marking the square "E" makes a second tap on it fail the mark check above.
-			EnemyPlacer[switchPlacer].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+			EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
 			// The "E" stays as the square's state but is made invisible, so only the enemy sprite
 			// shows.
-			EnemyPlacer[switchPlacer].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-			EnemyPlacer[switchPlacer].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+			EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+			EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
 			for(int x=0;x< EnemyPlacer.Length;x++)
 			{
 				EnemyPlacer[x].SetActive(false);
@@ -127,40 +127,40 @@ public partial class DiceSwipeControl : MonoBehaviour
 	public void PlacingEnemies19()
 	{
 	
-		int switchPlacer = 19;
-		int switchPoints = 17;
+		int placerIndex = 19;
+		int pointIndex = 17;
 		// The run windows span points 13 to 21, so EnemiesPoints needs entries up to index 21.
-		if(EnemiesPoints[switchPoints+1].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints+2].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints+3].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints+4].transform.parent.name == "Aquired")
+		if(EnemiesPoints[pointIndex+1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex+2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex+3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex+4].transform.parent.name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
-		if(EnemiesPoints[switchPoints+1].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints+2].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints+3].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints-1].transform.parent.name == "Aquired")
+		if(EnemiesPoints[pointIndex+1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex+2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex+3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex-1].transform.parent.name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
-		if(EnemiesPoints[switchPoints+1].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints+2].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints-2].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints-1].transform.parent.name == "Aquired")
+		if(EnemiesPoints[pointIndex+1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex+2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex-2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex-1].transform.parent.name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
-		if(EnemiesPoints[switchPoints+1].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints-3].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints-2].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints-1].transform.parent.name == "Aquired")
+		if(EnemiesPoints[pointIndex+1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex-3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex-2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex-1].transform.parent.name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
-		if(EnemiesPoints[switchPoints-4].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints-3].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints-2].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints-1].transform.parent.name == "Aquired")
+		if(EnemiesPoints[pointIndex-4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex-3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex-2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex-1].transform.parent.name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
 		
-		if(EnemyPlacer[switchPlacer].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || 
-		   EnemyPlacer[switchPlacer].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || 
-		   EnemyPlacer[switchPlacer].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || 
-		   EnemyPlacer[switchPlacer].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || 
-		   EnemyPlacer[switchPlacer].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+		if(EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || 
+		   EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || 
+		   EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || 
+		   EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || 
+		   EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
 		{
 			Debug.Log("can't place enemy here");
 			for(int x=0;x< EnemyPlacer.Length;x++)
@@ -176,18 +176,18 @@ public partial class DiceSwipeControl : MonoBehaviour
 			// The opponent is told before the local spawn, as in PlacingEnemies18.
 			if(PlayerPrefs.GetInt("quickgame") == 1)
 			{
-				onlinePart.EnemyPlacerMultiplayer(switchPlacer,switchPoints);
+				onlinePart.EnemyPlacerMultiplayer(placerIndex,pointIndex);
 			}
 						
-			g = Instantiate(EnimesPrefab[0],EnemiesPoints[switchPoints].transform.position,EnemiesPoints[switchPoints].transform.rotation);			
-			g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[switchPoints].transform.parent;		
-			g.transform.parent = EnemiesPoints[switchPoints].transform.parent.gameObject.transform;
+			g = Instantiate(EnimesPrefab[0],EnemiesPoints[pointIndex].transform.position,EnemiesPoints[pointIndex].transform.rotation);			
+			g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;		
+			g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
 			// This rename feeds later run checks on nearby points.
-			EnemiesPoints[switchPoints].transform.parent.gameObject.name = "Aquired";
+			EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
 			
-			EnemyPlacer[switchPlacer].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-			EnemyPlacer[switchPlacer].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-			EnemyPlacer[switchPlacer].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+			EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+			EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+			EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
 			for(int x=0;x< EnemyPlacer.Length;x++)
 			{
 				EnemyPlacer[x].SetActive(false);
@@ -219,40 +219,40 @@ public partial class DiceSwipeControl : MonoBehaviour
 	public void PlacingEnemies20()
 	{
 		
-		int switchPlacer = 20;
-		int switchPoints = 18;
+		int placerIndex = 20;
+		int pointIndex = 18;
 		// The run windows span points 14 to 22.
-		if(EnemiesPoints[switchPoints+1].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints+2].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints+3].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints+4].transform.parent.name == "Aquired")
+		if(EnemiesPoints[pointIndex+1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex+2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex+3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex+4].transform.parent.name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
-		if(EnemiesPoints[switchPoints+1].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints+2].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints+3].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints-1].transform.parent.name == "Aquired")
+		if(EnemiesPoints[pointIndex+1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex+2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex+3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex-1].transform.parent.name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
-		if(EnemiesPoints[switchPoints+1].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints+2].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints-2].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints-1].transform.parent.name == "Aquired")
+		if(EnemiesPoints[pointIndex+1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex+2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex-2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex-1].transform.parent.name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
-		if(EnemiesPoints[switchPoints+1].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints-3].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints-2].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints-1].transform.parent.name == "Aquired")
+		if(EnemiesPoints[pointIndex+1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex-3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex-2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex-1].transform.parent.name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
-		if(EnemiesPoints[switchPoints-4].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints-3].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints-2].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints-1].transform.parent.name == "Aquired")
+		if(EnemiesPoints[pointIndex-4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex-3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex-2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex-1].transform.parent.name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
 		
-		if(EnemyPlacer[switchPlacer].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || 
-		   EnemyPlacer[switchPlacer].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || 
-		   EnemyPlacer[switchPlacer].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || 
-		   EnemyPlacer[switchPlacer].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || 
-		   EnemyPlacer[switchPlacer].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+		if(EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || 
+		   EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || 
+		   EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || 
+		   EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || 
+		   EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
 		{
 			Debug.Log("can't place enemy here");
 			for(int x=0;x< EnemyPlacer.Length;x++)
@@ -267,17 +267,17 @@ public partial class DiceSwipeControl : MonoBehaviour
 		{
 			if(PlayerPrefs.GetInt("quickgame") == 1)
 			{
-				onlinePart.EnemyPlacerMultiplayer(switchPlacer,switchPoints);
+				onlinePart.EnemyPlacerMultiplayer(placerIndex,pointIndex);
 			}			
-			g = Instantiate(EnimesPrefab[0],EnemiesPoints[switchPoints].transform.position,EnemiesPoints[switchPoints].transform.rotation);			
-			g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[switchPoints].transform.parent;		
-			g.transform.parent = EnemiesPoints[switchPoints].transform.parent.gameObject.transform;
+			g = Instantiate(EnimesPrefab[0],EnemiesPoints[pointIndex].transform.position,EnemiesPoints[pointIndex].transform.rotation);			
+			g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;		
+			g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
 			// This rename feeds later run checks on nearby points.
-			EnemiesPoints[switchPoints].transform.parent.gameObject.name = "Aquired";
+			EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
 			
-			EnemyPlacer[switchPlacer].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-			EnemyPlacer[switchPlacer].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-			EnemyPlacer[switchPlacer].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+			EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+			EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+			EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
 			
 			for(int x=0;x< EnemyPlacer.Length;x++)
 			{
@@ -307,40 +307,40 @@ public partial class DiceSwipeControl : MonoBehaviour
 	/// </summary>
 	public void PlacingEnemies21()
 	{	
-		int switchPlacer = 21;
-		int switchPoints = 19;
+		int placerIndex = 21;
+		int pointIndex = 19;
 		// The run windows span points 15 to 23.
-		if(EnemiesPoints[switchPoints+1].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints+2].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints+3].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints+4].transform.parent.name == "Aquired")
+		if(EnemiesPoints[pointIndex+1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex+2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex+3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex+4].transform.parent.name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
-		if(EnemiesPoints[switchPoints+1].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints+2].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints+3].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints-1].transform.parent.name == "Aquired")
+		if(EnemiesPoints[pointIndex+1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex+2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex+3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex-1].transform.parent.name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
-		if(EnemiesPoints[switchPoints+1].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints+2].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints-2].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints-1].transform.parent.name == "Aquired")
+		if(EnemiesPoints[pointIndex+1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex+2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex-2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex-1].transform.parent.name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
-		if(EnemiesPoints[switchPoints+1].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints-3].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints-2].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints-1].transform.parent.name == "Aquired")
+		if(EnemiesPoints[pointIndex+1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex-3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex-2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex-1].transform.parent.name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
-		if(EnemiesPoints[switchPoints-4].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints-3].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints-2].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints-1].transform.parent.name == "Aquired")
+		if(EnemiesPoints[pointIndex-4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex-3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex-2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex-1].transform.parent.name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
 		
-		if(EnemyPlacer[switchPlacer].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || 
-		   EnemyPlacer[switchPlacer].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || 
-		   EnemyPlacer[switchPlacer].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || 
-		   EnemyPlacer[switchPlacer].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || 
-		   EnemyPlacer[switchPlacer].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+		if(EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || 
+		   EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || 
+		   EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || 
+		   EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || 
+		   EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
 		{
 			Debug.Log("can't place enemy here");
 			for(int x=0;x< EnemyPlacer.Length;x++)
@@ -355,17 +355,17 @@ public partial class DiceSwipeControl : MonoBehaviour
 		{
 			if(PlayerPrefs.GetInt("quickgame") == 1)
 			{
-				onlinePart.EnemyPlacerMultiplayer(switchPlacer,switchPoints);
+				onlinePart.EnemyPlacerMultiplayer(placerIndex,pointIndex);
 			}			
-			g = Instantiate(EnimesPrefab[0],EnemiesPoints[switchPoints].transform.position,EnemiesPoints[switchPoints].transform.rotation);			
-			g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[switchPoints].transform.parent;		
-			g.transform.parent = EnemiesPoints[switchPoints].transform.parent.gameObject.transform;
+			g = Instantiate(EnimesPrefab[0],EnemiesPoints[pointIndex].transform.position,EnemiesPoints[pointIndex].transform.rotation);			
+			g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;		
+			g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
 			// This rename feeds later run checks on nearby points.
-			EnemiesPoints[switchPoints].transform.parent.gameObject.name = "Aquired";
+			EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
 			
-			EnemyPlacer[switchPlacer].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-			EnemyPlacer[switchPlacer].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-			EnemyPlacer[switchPlacer].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+			EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+			EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+			EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
 			for(int x=0;x< EnemyPlacer.Length;x++)
 			{
 				EnemyPlacer[x].SetActive(false);
@@ -394,40 +394,40 @@ public partial class DiceSwipeControl : MonoBehaviour
 	/// </summary>
 	public void PlacingEnemies22()
 	{	
-		int switchPlacer = 22;
-		int switchPoints = 20;
+		int placerIndex = 22;
+		int pointIndex = 20;
 		// The run windows span points 16 to 24, so EnemiesPoints needs at least 25 entries.
-		if(EnemiesPoints[switchPoints+1].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints+2].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints+3].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints+4].transform.parent.name == "Aquired")
+		if(EnemiesPoints[pointIndex+1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex+2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex+3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex+4].transform.parent.name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
-		if(EnemiesPoints[switchPoints+1].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints+2].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints+3].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints-1].transform.parent.name == "Aquired")
+		if(EnemiesPoints[pointIndex+1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex+2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex+3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex-1].transform.parent.name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
-		if(EnemiesPoints[switchPoints+1].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints+2].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints-2].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints-1].transform.parent.name == "Aquired")
+		if(EnemiesPoints[pointIndex+1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex+2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex-2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex-1].transform.parent.name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
-		if(EnemiesPoints[switchPoints+1].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints-3].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints-2].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints-1].transform.parent.name == "Aquired")
+		if(EnemiesPoints[pointIndex+1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex-3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex-2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex-1].transform.parent.name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
-		if(EnemiesPoints[switchPoints-4].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints-3].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints-2].transform.parent.name == "Aquired" && EnemiesPoints[switchPoints-1].transform.parent.name == "Aquired")
+		if(EnemiesPoints[pointIndex-4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex-3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex-2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex-1].transform.parent.name == "Aquired")
 		{
 			Debug.Log("sorry can't place more than 4 consective points");
 			return;
 		}
 		
-		if(EnemyPlacer[switchPlacer].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || 
-		   EnemyPlacer[switchPlacer].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || 
-		   EnemyPlacer[switchPlacer].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || 
-		   EnemyPlacer[switchPlacer].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || 
-		   EnemyPlacer[switchPlacer].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+		if(EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || 
+		   EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || 
+		   EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || 
+		   EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || 
+		   EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
 		{
 			Debug.Log("can't place enemy here");
 			for(int x=0;x< EnemyPlacer.Length;x++)
@@ -442,17 +442,17 @@ public partial class DiceSwipeControl : MonoBehaviour
 		{
 			if(PlayerPrefs.GetInt("quickgame") == 1)
 			{
-				onlinePart.EnemyPlacerMultiplayer(switchPlacer,switchPoints);
+				onlinePart.EnemyPlacerMultiplayer(placerIndex,pointIndex);
 			}			
-			g = Instantiate(EnimesPrefab[0],EnemiesPoints[switchPoints].transform.position,EnemiesPoints[switchPoints].transform.rotation);			
-			g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[switchPoints].transform.parent;		
-			g.transform.parent = EnemiesPoints[switchPoints].transform.parent.gameObject.transform;
+			g = Instantiate(EnimesPrefab[0],EnemiesPoints[pointIndex].transform.position,EnemiesPoints[pointIndex].transform.rotation);			
+			g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;		
+			g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
 			// This rename feeds later run checks on nearby points.
-			EnemiesPoints[switchPoints].transform.parent.gameObject.name = "Aquired";
+			EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
 			
-			EnemyPlacer[switchPlacer].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-			EnemyPlacer[switchPlacer].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-			EnemyPlacer[switchPlacer].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+			EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+			EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+			EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
 			for(int x=0;x< EnemyPlacer.Length;x++)
 			{
 				EnemyPlacer[x].SetActive(false);
