@@ -11,37 +11,37 @@ public partial class DiceSwipeControl : MonoBehaviour {
 	/// </summary>
 	public void PlacingEnemies38 () {
 
-		int obsNumber = 38;
+		int placerIndex = 38;
 
 		// EnemyPlacer indexes run two ahead of EnemiesPoints indexes here, so placer 38 places at
 		// point 36.
-		int pointNumber = 36;
+		int pointIndex = 36;
 
 
 
-		// These five checks cover every run of five consecutive points that contains pointNumber.
+		// These five checks cover every run of five consecutive points that contains pointIndex.
 		// Each one tests the four other points in that run. For point 36 the runs are 36–40,
 		// 35–39, 34–38, 33–37 and 32–36, so EnemiesPoints must hold indices 32 to 40. "Aquired"
 		// must match exactly the name given to a parent when an enemy is placed below.
-		if (EnemiesPoints[pointNumber + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber + 4].transform.parent.name == "Aquired") {
+		if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired") {
 			// A refused run only logs and returns. No error panel is shown, the placers stay open
 			// and no count changes.
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}
-		if (EnemiesPoints[pointNumber + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}
-		if (EnemiesPoints[pointNumber + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}
-		if (EnemiesPoints[pointNumber + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}
-		if (EnemiesPoints[pointNumber - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}
@@ -50,7 +50,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
 		// This check runs after the run checks. A taken spot that would also complete a run is
 		// therefore refused silently, not with ErrorText1. Any of these five labels marks the
 		// placer as taken.
-		if (EnemyPlacer[obsNumber].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "E" || EnemyPlacer[obsNumber].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "T" || EnemyPlacer[obsNumber].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P1" || EnemyPlacer[obsNumber].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P2" || EnemyPlacer[obsNumber].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P1&2") {
+		if (EnemyPlacer[placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "E" || EnemyPlacer[placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "T" || EnemyPlacer[placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P1&2") {
 			Debug.Log ("can't place enemy here");
 
             // Hiding every placer closes the picker, whether the placement failed or succeeded.
@@ -66,21 +66,21 @@ public partial class DiceSwipeControl : MonoBehaviour {
 			// The opponent is told before the enemy is built locally, and only when quickgame is
 			// 1.
 			if(PlayerPrefs.GetInt("quickgame") == 1){
-				onlinePart.EnemyPlacerMultiplayer (obsNumber,pointNumber);
+				onlinePart.EnemyPlacerMultiplayer (placerIndex,pointIndex);
 			}
-			g=Instantiate(EnimesPrefab[1], EnemiesPoints[pointNumber].transform.position, EnemiesPoints[pointNumber].transform.rotation) as GameObject;
+			g=Instantiate(EnimesPrefab[1], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
 			// The spawned enemy gets the point's parent as its target and is then parented under
 			// it.
-			g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointNumber].transform.parent;
-			g.transform.parent = EnemiesPoints[pointNumber].transform.parent.gameObject.transform;
+			g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+			g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
 			// Renaming the parent is the only mark the run checks read. It makes this point count
 			// toward five in a row for neighbouring spots.
-			EnemiesPoints[pointNumber].transform.parent.gameObject.name = "Aquired";
+			EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
             // "E" marks the placer as taken for the check above. The clear color hides the label
             // behind the enemy sprite.
-            EnemyPlacer[obsNumber].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-            EnemyPlacer[obsNumber].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-            EnemyPlacer[obsNumber].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+            EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
 
             for (int k = 0; k < EnemyPlacer.Length; k++)
             {
@@ -121,36 +121,36 @@ public partial class DiceSwipeControl : MonoBehaviour {
 	public void PlacingEnemies39 () {
 
 
-		int obsNumber = 39;
+		int placerIndex = 39;
 
-		int pointNumber = 37;
+		int pointIndex = 37;
 
 
 
 		// The runs checked are 37–41, 36–40, 35–39, 34–38 and 33–37, reading points 33 to 41. A
 		// refusal here only logs.
-		if (EnemiesPoints[pointNumber + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber + 4].transform.parent.name == "Aquired") {
+		if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}
-		if (EnemiesPoints[pointNumber + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}
-		if (EnemiesPoints[pointNumber + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}
-		if (EnemiesPoints[pointNumber + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}
-		if (EnemiesPoints[pointNumber - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}
 		// A taken placer is refused with ErrorText1, but only once no run of five was found above.
-		if (EnemyPlacer[obsNumber].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "E" || EnemyPlacer[obsNumber].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "T" || EnemyPlacer[obsNumber].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P1" || EnemyPlacer[obsNumber].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P2" || EnemyPlacer[obsNumber].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P1&2") {
+		if (EnemyPlacer[placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "E" || EnemyPlacer[placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "T" || EnemyPlacer[placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P1&2") {
 			Debug.Log ("can't place enemy here");
 
 			for (int k = 0; k < EnemyPlacer.Length; k++) {
@@ -164,17 +164,17 @@ public partial class DiceSwipeControl : MonoBehaviour {
 
 			// In quick games the opponent is told first, then the enemy is built here.
 			if(PlayerPrefs.GetInt("quickgame") == 1){
-				onlinePart.EnemyPlacerMultiplayer (obsNumber,pointNumber);
+				onlinePart.EnemyPlacerMultiplayer (placerIndex,pointIndex);
 			}
 
-			g=Instantiate(EnimesPrefab[1], EnemiesPoints[pointNumber].transform.position, EnemiesPoints[pointNumber].transform.rotation) as GameObject;
-			g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointNumber].transform.parent;
-			g.transform.parent = EnemiesPoints[pointNumber].transform.parent.gameObject.transform;
+			g=Instantiate(EnimesPrefab[1], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+			g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+			g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
 			// This rename marks point 37 as acquired for later run checks.
-			EnemiesPoints[pointNumber].transform.parent.gameObject.name = "Aquired";
-			EnemyPlacer[obsNumber].transform.GetChild (0).gameObject.GetComponent<Text> ().text = "E";
-			EnemyPlacer[obsNumber].transform.GetChild (0).gameObject.GetComponent<Text> ().color = Color.clear;
-            EnemyPlacer[obsNumber].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+			EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
+			EnemyPlacer[placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text = "E";
+			EnemyPlacer[placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().color = Color.clear;
+            EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
             for (int k = 0; k < EnemyPlacer.Length; k++) {
 				EnemyPlacer [k].SetActive (false);
 			}
@@ -209,38 +209,38 @@ public partial class DiceSwipeControl : MonoBehaviour {
 	/// </summary>
 	public void PlacingEnemies40 () {
 
-		int obsNumber = 40;
+		int placerIndex = 40;
 
-		int pointNumber = 38;
+		int pointIndex = 38;
 
 
 
 		// The runs checked are 38–42, 37–41, 36–40, 35–39 and 34–38, reading points 34 to 42. A
 		// refusal here only logs.
-		if (EnemiesPoints[pointNumber + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber + 4].transform.parent.name == "Aquired") {
+		if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}
-		if (EnemiesPoints[pointNumber + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}
-		if (EnemiesPoints[pointNumber + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}
-		if (EnemiesPoints[pointNumber + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}
-		if (EnemiesPoints[pointNumber - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}
 
 
 		// A taken placer is refused with ErrorText1, but only once no run of five was found above.
-		if (EnemyPlacer[obsNumber].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "E" || EnemyPlacer[obsNumber].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "T" || EnemyPlacer[obsNumber].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P1" || EnemyPlacer[obsNumber].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P2" || EnemyPlacer[obsNumber].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P1&2") {
+		if (EnemyPlacer[placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "E" || EnemyPlacer[placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "T" || EnemyPlacer[placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P1&2") {
 			Debug.Log ("can't place enemy here");
 
 			for (int k = 0; k < EnemyPlacer.Length; k++) {
@@ -253,18 +253,18 @@ public partial class DiceSwipeControl : MonoBehaviour {
 		} else {
 
 			if(PlayerPrefs.GetInt("quickgame") == 1){
-				onlinePart.EnemyPlacerMultiplayer (obsNumber,pointNumber);
+				onlinePart.EnemyPlacerMultiplayer (placerIndex,pointIndex);
 			}
 
-			g=Instantiate(EnimesPrefab[1], EnemiesPoints[pointNumber].transform.position, EnemiesPoints[pointNumber].transform.rotation) as GameObject;
-			g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointNumber].transform.parent;
-			g.transform.parent = EnemiesPoints[pointNumber].transform.parent.gameObject.transform;
+			g=Instantiate(EnimesPrefab[1], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+			g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+			g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
 			// This rename marks point 38 as acquired for later run checks.
-			EnemiesPoints[pointNumber].transform.parent.gameObject.name = "Aquired";
+			EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
 			// The hidden "E" label keeps this placer refused on later taps.
-			EnemyPlacer[obsNumber].transform.GetChild (0).gameObject.GetComponent<Text> ().text = "E";
-			EnemyPlacer[obsNumber].transform.GetChild (0).gameObject.GetComponent<Text> ().color = Color.clear;
-            EnemyPlacer[obsNumber].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+			EnemyPlacer[placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text = "E";
+			EnemyPlacer[placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().color = Color.clear;
+            EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
             for (int k = 0; k < EnemyPlacer.Length; k++) {
 				EnemyPlacer [k].SetActive (false);
 			}
@@ -303,36 +303,36 @@ public partial class DiceSwipeControl : MonoBehaviour {
 	/// </summary>
 	public void PlacingEnemies41 () {
 
-		int obsNumber = 41;
+		int placerIndex = 41;
 
-		int pointNumber = 39;
+		int pointIndex = 39;
 
 
 
 		// The runs checked are 39–43, 38–42, 37–41, 36–40 and 35–39, reading points 35 to 43. A
 		// refusal here only logs.
-		if (EnemiesPoints[pointNumber + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber + 4].transform.parent.name == "Aquired") {
+		if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}
-		if (EnemiesPoints[pointNumber + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}
-		if (EnemiesPoints[pointNumber + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}
-		if (EnemiesPoints[pointNumber + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}
-		if (EnemiesPoints[pointNumber - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}
 		// A taken placer is refused with ErrorText1, but only once no run of five was found above.
-		if (EnemyPlacer[obsNumber].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "E" || EnemyPlacer[obsNumber].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "T" || EnemyPlacer[obsNumber].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P1" || EnemyPlacer[obsNumber].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P2" || EnemyPlacer[obsNumber].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P1&2") {
+		if (EnemyPlacer[placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "E" || EnemyPlacer[placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "T" || EnemyPlacer[placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P1&2") {
 			Debug.Log ("can't place enemy here");
 
 			for (int k = 0; k < EnemyPlacer.Length; k++) {
@@ -345,17 +345,17 @@ public partial class DiceSwipeControl : MonoBehaviour {
 		} else {
 
 			if(PlayerPrefs.GetInt("quickgame") == 1){
-				onlinePart.EnemyPlacerMultiplayer (obsNumber,pointNumber);
+				onlinePart.EnemyPlacerMultiplayer (placerIndex,pointIndex);
 			}
 
-			g=Instantiate(EnimesPrefab[1], EnemiesPoints[pointNumber].transform.position, EnemiesPoints[pointNumber].transform.rotation) as GameObject;
-			g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointNumber].transform.parent;
-			g.transform.parent = EnemiesPoints[pointNumber].transform.parent.gameObject.transform;
+			g=Instantiate(EnimesPrefab[1], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+			g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+			g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
 			// This rename marks point 39 as acquired for later run checks.
-			EnemiesPoints[pointNumber].transform.parent.gameObject.name = "Aquired";
-			EnemyPlacer[obsNumber].transform.GetChild (0).gameObject.GetComponent<Text> ().text = "E";
-			EnemyPlacer[obsNumber].transform.GetChild (0).gameObject.GetComponent<Text> ().color = Color.clear;
-            EnemyPlacer[obsNumber].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+			EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
+			EnemyPlacer[placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text = "E";
+			EnemyPlacer[placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().color = Color.clear;
+            EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
             for (int k = 0; k < EnemyPlacer.Length; k++) {
 				EnemyPlacer [k].SetActive (false);
 			}
@@ -386,38 +386,38 @@ public partial class DiceSwipeControl : MonoBehaviour {
 	/// </summary>
 	public void PlacingEnemies42 () {
 
-		int obsNumber = 42;
+		int placerIndex = 42;
 
-		int pointNumber = 40;
+		int pointIndex = 40;
 
 
 
 		// The runs checked are 40–44, 39–43, 38–42, 37–41 and 36–40, reading points 36 to 44.
 		// EnemiesPoints must therefore hold at least 45 entries. A refusal here only logs.
-		if (EnemiesPoints[pointNumber + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber + 4].transform.parent.name == "Aquired") {
+		if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}
-		if (EnemiesPoints[pointNumber + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}
-		if (EnemiesPoints[pointNumber + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}
-		if (EnemiesPoints[pointNumber + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}
-		if (EnemiesPoints[pointNumber - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointNumber - 1].transform.parent.name == "Aquired") {
+		if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired") {
 			Debug.Log ("sorry can't place more than 4 consective points");
 			return;
 		}
 
 
 		// A taken placer is refused with ErrorText1, but only once no run of five was found above.
-		if (EnemyPlacer[obsNumber].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "E" || EnemyPlacer[obsNumber].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "T" || EnemyPlacer[obsNumber].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P1" || EnemyPlacer[obsNumber].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P2" || EnemyPlacer[obsNumber].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P1&2") {
+		if (EnemyPlacer[placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "E" || EnemyPlacer[placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "T" || EnemyPlacer[placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text == "P1&2") {
 			Debug.Log ("can't place enemy here");
 
 			for (int k = 0; k < EnemyPlacer.Length; k++) {
@@ -431,17 +431,17 @@ public partial class DiceSwipeControl : MonoBehaviour {
 
 			// In quick games the opponent is told first, then the enemy is built here.
 			if(PlayerPrefs.GetInt("quickgame") == 1){
-				onlinePart.EnemyPlacerMultiplayer (obsNumber,pointNumber);
+				onlinePart.EnemyPlacerMultiplayer (placerIndex,pointIndex);
 			}
 
-			g=Instantiate(EnimesPrefab[1], EnemiesPoints[pointNumber].transform.position, EnemiesPoints[pointNumber].transform.rotation) as GameObject;
-			g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointNumber].transform.parent;
-			g.transform.parent = EnemiesPoints[pointNumber].transform.parent.gameObject.transform;
+			g=Instantiate(EnimesPrefab[1], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+			g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+			g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
 			// This rename marks point 40 as acquired for later run checks.
-			EnemiesPoints[pointNumber].transform.parent.gameObject.name = "Aquired";
-			EnemyPlacer[obsNumber].transform.GetChild (0).gameObject.GetComponent<Text> ().text = "E";
-			EnemyPlacer[obsNumber].transform.GetChild (0).gameObject.GetComponent<Text> ().color = Color.clear;
-            EnemyPlacer[obsNumber].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+			EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
+			EnemyPlacer[placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().text = "E";
+			EnemyPlacer[placerIndex].transform.GetChild (0).gameObject.GetComponent<Text> ().color = Color.clear;
+            EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
             for (int k = 0; k < EnemyPlacer.Length; k++) {
 				EnemyPlacer [k].SetActive (false);
 			}
