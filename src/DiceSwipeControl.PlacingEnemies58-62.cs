@@ -11,20 +11,21 @@ public partial class DiceSwipeControl : MonoBehaviour {
     /// </summary>
     public void PlacingEnemies58()
     {
-        // Index into EnemyPlacer, the UI button array. It must stay two above ChildEnemyNumber, or
+        // Index into EnemyPlacer, the UI button array. It must stay two above pointIndex, or
         // the label that gets checked and marked belongs to a different point than the enemy that
         // gets spawned.
-        int CountForEnemyPlacer = 58;
+        int placerIndex = 58;
         // Index into EnemiesPoints. A point counts as taken when its parent object is named
-        // "Aquired". Line 71 sets that name, and it has to match these checks letter for letter.
-        int ChildEnemyNumber = 56;
+        // "Aquired". The placement below sets that name, and it has to match these checks letter
+        // for letter.
+        int pointIndex = 56;
 
 
         // The five checks test every window of four neighbours that, together with this point,
         // would form five taken points in a row: +1..+4, -1..+3, -2..+2, -3..+1 and -4..-1. For
         // point 56 that reads points 52 to 60, so EnemiesPoints must hold at least
-        // ChildEnemyNumber + 5 entries.
-        if (EnemiesPoints[ChildEnemyNumber + 1].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber + 2].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber + 3].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber + 4].transform.parent.name == "Aquired")
+        // pointIndex + 5 entries.
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired")
         {
             // This refusal only logs and returns. The placer buttons stay visible and no error
             // panel is shown, unlike the occupied-point refusal below.
@@ -32,25 +33,25 @@ public partial class DiceSwipeControl : MonoBehaviour {
             return;
         }
         // Window -1..+3. For point 56 this is points 55, 57, 58 and 59.
-        if (EnemiesPoints[ChildEnemyNumber + 1].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber + 2].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber + 3].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
         // Window -2..+2, with this point in the middle.
-        if (EnemiesPoints[ChildEnemyNumber + 1].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber + 2].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber - 2].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
         // Window -3..+1.
-        if (EnemiesPoints[ChildEnemyNumber + 1].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber - 3].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber - 2].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
         // Window -4..-1, covering only points below this one. For point 56 that is 52 to 55.
-        if (EnemiesPoints[ChildEnemyNumber - 4].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber - 3].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber - 2].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
@@ -63,7 +64,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
         // The child label text doubles as the point's state: "E" for enemy, "T" for treasure,
         // "P1", "P2" or "P1&2" for players. Any other text, including an empty one, counts as
         // free. This test runs only after the row checks pass.
-        if (EnemyPlacer[CountForEnemyPlacer].transform.GetChild(0).GetComponent<Text>().text == "E" || EnemyPlacer[CountForEnemyPlacer].transform.GetChild(0).GetComponent<Text>().text == "T" || EnemyPlacer[CountForEnemyPlacer].transform.GetChild(0).GetComponent<Text>().text == "P1" || EnemyPlacer[CountForEnemyPlacer].transform.GetChild(0).GetComponent<Text>().text == "P2" || EnemyPlacer[CountForEnemyPlacer].transform.GetChild(0).GetComponent<Text>().text == "P1&2")
+        if (EnemyPlacer[placerIndex].transform.GetChild(0).GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).GetComponent<Text>().text == "P1&2")
         {
             Debug.Log("can't place enemy here");
             // Hides every placer so the player cannot pick again while the error panel is up.
@@ -83,26 +84,26 @@ public partial class DiceSwipeControl : MonoBehaviour {
             // step throws.
             if (PlayerPrefs.GetInt("quickgame") == 1)
             {
-                onlinePart.EnemyPlacerMultiplayer(CountForEnemyPlacer, ChildEnemyNumber);
+                onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
             }
 
 
 
             // Always spawns EnimesPrefab[1], at the point's own position and rotation.
-            g = Instantiate(EnimesPrefab[1], EnemiesPoints[ChildEnemyNumber].transform.position, EnemiesPoints[ChildEnemyNumber].transform.rotation);
+            g = Instantiate(EnimesPrefab[1], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
             // The enemy turns toward the point's parent, the same object that is renamed below.
-            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[ChildEnemyNumber].transform.parent;
+            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
             // Parents the enemy under the point's parent, so the enemy moves with it.
-            g.transform.parent = EnemiesPoints[ChildEnemyNumber].transform.parent.gameObject.transform;
+            g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
             // This rename is what the row checks read. Without it, later placements would not
             // count this point as taken.
-            EnemiesPoints[ChildEnemyNumber].transform.parent.gameObject.name = "Aquired";
+            EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
             // Writing "E" makes the occupied test at the top refuse this placer next time. Making
             // the colour clear hides the letter while keeping the state, and the sprite shows the
             // enemy instead.
-            EnemyPlacer[CountForEnemyPlacer].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-            EnemyPlacer[CountForEnemyPlacer].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-            EnemyPlacer[CountForEnemyPlacer].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+            EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
 
             // After a successful placement, all placers are hidden together, not only this one.
             for (int LoopCount = 0; LoopCount < EnemyPlacer.Length; LoopCount++)
@@ -143,32 +144,32 @@ public partial class DiceSwipeControl : MonoBehaviour {
     /// </summary>
     public void PlacingEnemies59()
     {
-        // Stays two above ChildEnemyNumber, like every method here.
-        int CountForEnemyPlacer = 59;
-        int ChildEnemyNumber = 57;
+        // Stays two above pointIndex, like every method here.
+        int placerIndex = 59;
+        int pointIndex = 57;
 
 
-        if (EnemiesPoints[ChildEnemyNumber + 1].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber + 2].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber + 3].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber + 4].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[ChildEnemyNumber + 1].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber + 2].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber + 3].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[ChildEnemyNumber + 1].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber + 2].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber - 2].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[ChildEnemyNumber + 1].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber - 3].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber - 2].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[ChildEnemyNumber - 4].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber - 3].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber - 2].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
@@ -178,7 +179,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
 
 
         // Refuses if the label already reads E, T, P1, P2 or P1&2.
-        if (EnemyPlacer[CountForEnemyPlacer].transform.GetChild(0).GetComponent<Text>().text == "E" || EnemyPlacer[CountForEnemyPlacer].transform.GetChild(0).GetComponent<Text>().text == "T" || EnemyPlacer[CountForEnemyPlacer].transform.GetChild(0).GetComponent<Text>().text == "P1" || EnemyPlacer[CountForEnemyPlacer].transform.GetChild(0).GetComponent<Text>().text == "P2" || EnemyPlacer[CountForEnemyPlacer].transform.GetChild(0).GetComponent<Text>().text == "P1&2")
+        if (EnemyPlacer[placerIndex].transform.GetChild(0).GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).GetComponent<Text>().text == "P1&2")
         {
             Debug.Log("can't place enemy here");
             for (int LoopCount = 0; LoopCount < EnemyPlacer.Length; LoopCount++)
@@ -193,17 +194,17 @@ public partial class DiceSwipeControl : MonoBehaviour {
             // In a quick game, syncs online before the local spawn.
             if (PlayerPrefs.GetInt("quickgame") == 1)
             {
-                onlinePart.EnemyPlacerMultiplayer(CountForEnemyPlacer, ChildEnemyNumber);
+                onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
             }
 
-            g = Instantiate(EnimesPrefab[1], EnemiesPoints[ChildEnemyNumber].transform.position, EnemiesPoints[ChildEnemyNumber].transform.rotation);
-            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[ChildEnemyNumber].transform.parent;
-            g.transform.parent = EnemiesPoints[ChildEnemyNumber].transform.parent.gameObject.transform;
+            g = Instantiate(EnimesPrefab[1], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+            g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
             // Marks the point as taken for later row checks.
-            EnemiesPoints[ChildEnemyNumber].transform.parent.gameObject.name = "Aquired";
-            EnemyPlacer[CountForEnemyPlacer].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-            EnemyPlacer[CountForEnemyPlacer].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-            EnemyPlacer[CountForEnemyPlacer].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+            EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+            EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
 
             for (int LoopCount = 0; LoopCount < EnemyPlacer.Length; LoopCount++)
             {
@@ -235,31 +236,31 @@ public partial class DiceSwipeControl : MonoBehaviour {
     /// </summary>
     public void PlacingEnemies60()
     {
-        int CountForEnemyPlacer = 60;
-        int ChildEnemyNumber = 58;
+        int placerIndex = 60;
+        int pointIndex = 58;
 
 
-        if (EnemiesPoints[ChildEnemyNumber + 1].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber + 2].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber + 3].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber + 4].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[ChildEnemyNumber + 1].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber + 2].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber + 3].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[ChildEnemyNumber + 1].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber + 2].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber - 2].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[ChildEnemyNumber + 1].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber - 3].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber - 2].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[ChildEnemyNumber - 4].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber - 3].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber - 2].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
@@ -268,7 +269,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
 
 
 
-        if (EnemyPlacer[CountForEnemyPlacer].transform.GetChild(0).GetComponent<Text>().text == "E" || EnemyPlacer[CountForEnemyPlacer].transform.GetChild(0).GetComponent<Text>().text == "T" || EnemyPlacer[CountForEnemyPlacer].transform.GetChild(0).GetComponent<Text>().text == "P1" || EnemyPlacer[CountForEnemyPlacer].transform.GetChild(0).GetComponent<Text>().text == "P2" || EnemyPlacer[CountForEnemyPlacer].transform.GetChild(0).GetComponent<Text>().text == "P1&2")
+        if (EnemyPlacer[placerIndex].transform.GetChild(0).GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).GetComponent<Text>().text == "P1&2")
         {
             Debug.Log("can't place enemy here");
             for (int LoopCount = 0; LoopCount < EnemyPlacer.Length; LoopCount++)
@@ -285,19 +286,19 @@ public partial class DiceSwipeControl : MonoBehaviour {
             // In a quick game, syncs online before the local spawn.
             if (PlayerPrefs.GetInt("quickgame") == 1)
             {
-                onlinePart.EnemyPlacerMultiplayer(CountForEnemyPlacer, ChildEnemyNumber);
+                onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
             }
 
 
 
-            g = Instantiate(EnimesPrefab[1], EnemiesPoints[ChildEnemyNumber].transform.position, EnemiesPoints[ChildEnemyNumber].transform.rotation);
-            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[ChildEnemyNumber].transform.parent;
-            g.transform.parent = EnemiesPoints[ChildEnemyNumber].transform.parent.gameObject.transform;
+            g = Instantiate(EnimesPrefab[1], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+            g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
             // Marks the point as taken for later row checks.
-            EnemiesPoints[ChildEnemyNumber].transform.parent.gameObject.name = "Aquired";
-            EnemyPlacer[CountForEnemyPlacer].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-            EnemyPlacer[CountForEnemyPlacer].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-            EnemyPlacer[CountForEnemyPlacer].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+            EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+            EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
 
             for (int LoopCount = 0; LoopCount < EnemyPlacer.Length; LoopCount++)
             {
@@ -327,31 +328,31 @@ public partial class DiceSwipeControl : MonoBehaviour {
     /// </summary>
     public void PlacingEnemies61()
     {
-        int CountForEnemyPlacer = 61;
-        int ChildEnemyNumber = 59;
+        int placerIndex = 61;
+        int pointIndex = 59;
 
 
-        if (EnemiesPoints[ChildEnemyNumber + 1].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber + 2].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber + 3].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber + 4].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[ChildEnemyNumber + 1].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber + 2].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber + 3].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[ChildEnemyNumber + 1].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber + 2].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber - 2].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[ChildEnemyNumber + 1].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber - 3].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber - 2].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[ChildEnemyNumber - 4].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber - 3].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber - 2].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
@@ -360,7 +361,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
 
 
 
-        if (EnemyPlacer[CountForEnemyPlacer].transform.GetChild(0).GetComponent<Text>().text == "E" || EnemyPlacer[CountForEnemyPlacer].transform.GetChild(0).GetComponent<Text>().text == "T" || EnemyPlacer[CountForEnemyPlacer].transform.GetChild(0).GetComponent<Text>().text == "P1" || EnemyPlacer[CountForEnemyPlacer].transform.GetChild(0).GetComponent<Text>().text == "P2" || EnemyPlacer[CountForEnemyPlacer].transform.GetChild(0).GetComponent<Text>().text == "P1&2")
+        if (EnemyPlacer[placerIndex].transform.GetChild(0).GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).GetComponent<Text>().text == "P1&2")
         {
             Debug.Log("can't place enemy here");
             for (int LoopCount = 0; LoopCount < EnemyPlacer.Length; LoopCount++)
@@ -376,17 +377,17 @@ public partial class DiceSwipeControl : MonoBehaviour {
             // In a quick game, syncs online before the local spawn.
             if (PlayerPrefs.GetInt("quickgame") == 1)
             {
-                onlinePart.EnemyPlacerMultiplayer(CountForEnemyPlacer, ChildEnemyNumber);
+                onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
             }
 
-            g = Instantiate(EnimesPrefab[1], EnemiesPoints[ChildEnemyNumber].transform.position, EnemiesPoints[ChildEnemyNumber].transform.rotation);
-            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[ChildEnemyNumber].transform.parent;
-            g.transform.parent = EnemiesPoints[ChildEnemyNumber].transform.parent.gameObject.transform;
+            g = Instantiate(EnimesPrefab[1], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+            g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
             // Marks the point as taken for later row checks.
-            EnemiesPoints[ChildEnemyNumber].transform.parent.gameObject.name = "Aquired";
-            EnemyPlacer[CountForEnemyPlacer].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-            EnemyPlacer[CountForEnemyPlacer].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-            EnemyPlacer[CountForEnemyPlacer].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+            EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+            EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
 
             for (int LoopCount = 0; LoopCount < EnemyPlacer.Length; LoopCount++)
             {
@@ -416,32 +417,32 @@ public partial class DiceSwipeControl : MonoBehaviour {
     /// </summary>
     public void PlacingEnemies62()
     {
-        int CountForEnemyPlacer = 62;
-        int ChildEnemyNumber = 60;
+        int placerIndex = 62;
+        int pointIndex = 60;
 
 
         // Window +1..+4. For point 60 this is points 61 to 64.
-        if (EnemiesPoints[ChildEnemyNumber + 1].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber + 2].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber + 3].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber + 4].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[ChildEnemyNumber + 1].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber + 2].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber + 3].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[ChildEnemyNumber + 1].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber + 2].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber - 2].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[ChildEnemyNumber + 1].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber - 3].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber - 2].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[ChildEnemyNumber - 4].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber - 3].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber - 2].transform.parent.name == "Aquired" && EnemiesPoints[ChildEnemyNumber - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
@@ -450,7 +451,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
 
 
 
-        if (EnemyPlacer[CountForEnemyPlacer].transform.GetChild(0).GetComponent<Text>().text == "E" || EnemyPlacer[CountForEnemyPlacer].transform.GetChild(0).GetComponent<Text>().text == "T" || EnemyPlacer[CountForEnemyPlacer].transform.GetChild(0).GetComponent<Text>().text == "P1" || EnemyPlacer[CountForEnemyPlacer].transform.GetChild(0).GetComponent<Text>().text == "P2" || EnemyPlacer[CountForEnemyPlacer].transform.GetChild(0).GetComponent<Text>().text == "P1&2")
+        if (EnemyPlacer[placerIndex].transform.GetChild(0).GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).GetComponent<Text>().text == "P1&2")
         {
             Debug.Log("can't place enemy here");
             for (int LoopCount = 0; LoopCount < EnemyPlacer.Length; LoopCount++)
@@ -466,17 +467,17 @@ public partial class DiceSwipeControl : MonoBehaviour {
             // In a quick game, syncs online before the local spawn.
             if (PlayerPrefs.GetInt("quickgame") == 1)
             {
-                onlinePart.EnemyPlacerMultiplayer(CountForEnemyPlacer, ChildEnemyNumber);
+                onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
             }
 
-            g = Instantiate(EnimesPrefab[1], EnemiesPoints[ChildEnemyNumber].transform.position, EnemiesPoints[ChildEnemyNumber].transform.rotation);
-            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[ChildEnemyNumber].transform.parent;
-            g.transform.parent = EnemiesPoints[ChildEnemyNumber].transform.parent.gameObject.transform;
+            g = Instantiate(EnimesPrefab[1], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+            g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
             // Marks the point as taken for later row checks.
-            EnemiesPoints[ChildEnemyNumber].transform.parent.gameObject.name = "Aquired";
-            EnemyPlacer[CountForEnemyPlacer].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-            EnemyPlacer[CountForEnemyPlacer].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-            EnemyPlacer[CountForEnemyPlacer].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+            EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+            EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
 
             for (int LoopCount = 0; LoopCount < EnemyPlacer.Length; LoopCount++)
             {
