@@ -5,37 +5,37 @@ public partial class DiceSwipeControl : MonoBehaviour
 {
     public void PlacingEnemies73()
     {
-        // sel indexes EnemyPlacer and points indexes EnemiesPoints. In every method here sel is
-        // points + 2, for example 73 and 71.
-        int sel = 73;
-        int points = 71;
-        // Each of the five tests takes a different window of four neighbours around points, from
-        // points+1..+4 down to points-4..-1. Together they cover every run of five indices that
-        // contains points. If any window is fully "Aquired", placing here would complete five in a
-        // row, so the move is refused.
-        if (EnemiesPoints[points + 1].transform.parent.name == "Aquired" && EnemiesPoints[points + 2].transform.parent.name == "Aquired" && EnemiesPoints[points + 3].transform.parent.name == "Aquired" && EnemiesPoints[points + 4].transform.parent.name == "Aquired")
+        // placerIndex indexes EnemyPlacer and pointIndex indexes EnemiesPoints. In every method
+        // here placerIndex is pointIndex + 2, for example 73 and 71.
+        int placerIndex = 73;
+        int pointIndex = 71;
+        // Each of the five tests takes a different window of four neighbours around pointIndex,
+        // from pointIndex+1..+4 down to pointIndex-4..-1. Together they cover every run of five
+        // indices that contains pointIndex. If any window is fully "Aquired", placing here would
+        // complete five in a row, so the move is refused.
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired")
         {
             // The run refusal returns without hiding the EnemyPlacer panels or showing
             // ErrorForEnemyPlacer. Only this log records it.
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[points + 1].transform.parent.name == "Aquired" && EnemiesPoints[points + 2].transform.parent.name == "Aquired" && EnemiesPoints[points + 3].transform.parent.name == "Aquired" && EnemiesPoints[points - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[points + 1].transform.parent.name == "Aquired" && EnemiesPoints[points + 2].transform.parent.name == "Aquired" && EnemiesPoints[points - 2].transform.parent.name == "Aquired" && EnemiesPoints[points - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[points + 1].transform.parent.name == "Aquired" && EnemiesPoints[points - 3].transform.parent.name == "Aquired" && EnemiesPoints[points - 2].transform.parent.name == "Aquired" && EnemiesPoints[points - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[points - 4].transform.parent.name == "Aquired" && EnemiesPoints[points - 3].transform.parent.name == "Aquired" && EnemiesPoints[points - 2].transform.parent.name == "Aquired" && EnemiesPoints[points - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
@@ -43,7 +43,7 @@ public partial class DiceSwipeControl : MonoBehaviour
 
         // The placer's child Text doubles as the square's state. Any of "E", "T", "P1", "P2" or
         // "P1&2" marks it as taken. An empty string or any other text lets the enemy be placed.
-        if (EnemyPlacer[sel].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[sel].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[sel].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[sel].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[sel].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+        if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
         {
             Debug.Log("can't place enemy here");
             // Every placer is hidden on refusal as well as on success, so the player has to reopen
@@ -58,27 +58,27 @@ public partial class DiceSwipeControl : MonoBehaviour
         else
         {
             // In a quick game the move is sent before the local enemy is spawned. It goes with the
-            // same sel and points values, so the receiver can index its own arrays the same way.
+            // same placerIndex and pointIndex values, so the receiver can index its own arrays the same way.
             if (PlayerPrefs.GetInt("quickgame")==1)
             {
-                onlinePart.EnemyPlacerMultiplayer(sel, points);
+                onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
             }
             // EnimesPrefab[2] is the prefab spawned by every placer method shown. It appears at
             // the point's position and rotation, and its rotater targets the point's parent.
-            g = Instantiate(EnimesPrefab[2], EnemiesPoints[points].transform.position, EnemiesPoints[points].transform.rotation);
-            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[points].transform.parent;
+            g = Instantiate(EnimesPrefab[2], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
             // Parenting the enemy under the same object that is renamed next keeps the spawned
             // enemy and the occupancy marker on one transform.
-            g.transform.parent = EnemiesPoints[points].transform.parent.gameObject.transform;
+            g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
             // This rename is what the run checks read. The parent object must therefore not be
             // renamed elsewhere, or the square counts as free again.
-            EnemiesPoints[points].transform.parent.gameObject.name = "Aquired";
+            EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
 
             // Writing "E" makes the check above refuse this square from now on. The text is then
             // made clear so the letter never shows over the new sprite.
-            EnemyPlacer[sel].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-            EnemyPlacer[sel].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-            EnemyPlacer[sel].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+            EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
             for (int i = 0; i < EnemyPlacer.Length; i++)
             {
                 EnemyPlacer[i].SetActive(false);
@@ -117,37 +117,37 @@ public partial class DiceSwipeControl : MonoBehaviour
     /// </summary>
     public void PlacingEnemies74()
     {
-        int sel = 74;
-        int points = 72;
+        int placerIndex = 74;
+        int pointIndex = 72;
         // The windows span indices 68 to 76 here, so EnemiesPoints needs at least 77 entries.
-        if (EnemiesPoints[points + 1].transform.parent.name == "Aquired" && EnemiesPoints[points + 2].transform.parent.name == "Aquired" && EnemiesPoints[points + 3].transform.parent.name == "Aquired" && EnemiesPoints[points + 4].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[points + 1].transform.parent.name == "Aquired" && EnemiesPoints[points + 2].transform.parent.name == "Aquired" && EnemiesPoints[points + 3].transform.parent.name == "Aquired" && EnemiesPoints[points - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[points + 1].transform.parent.name == "Aquired" && EnemiesPoints[points + 2].transform.parent.name == "Aquired" && EnemiesPoints[points - 2].transform.parent.name == "Aquired" && EnemiesPoints[points - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[points + 1].transform.parent.name == "Aquired" && EnemiesPoints[points - 3].transform.parent.name == "Aquired" && EnemiesPoints[points - 2].transform.parent.name == "Aquired" && EnemiesPoints[points - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[points - 4].transform.parent.name == "Aquired" && EnemiesPoints[points - 3].transform.parent.name == "Aquired" && EnemiesPoints[points - 2].transform.parent.name == "Aquired" && EnemiesPoints[points - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
         // Any of the five marker texts blocks the square. The run checks run first and may return
         // silently before this test.
-        if (EnemyPlacer[sel].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[sel].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[sel].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[sel].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[sel].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+        if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
         {
             Debug.Log("can't place enemy here");
             for (int i = 0; i < EnemyPlacer.Length; i++)
@@ -159,21 +159,21 @@ public partial class DiceSwipeControl : MonoBehaviour
         }
         else
         {
-            // The move is sent to the opponent before the local spawn, using sel 74 and points 72.
+            // The move is sent to the opponent before the local spawn, using placer 74 and point 72.
             if (PlayerPrefs.GetInt("quickgame") == 1)
             {
-                onlinePart.EnemyPlacerMultiplayer(sel, points);
+                onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
             }
-            g = Instantiate(EnimesPrefab[2], EnemiesPoints[points].transform.position, EnemiesPoints[points].transform.rotation);
-            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[points].transform.parent;
-            g.transform.parent = EnemiesPoints[points].transform.parent.gameObject.transform;
+            g = Instantiate(EnimesPrefab[2], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+            g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
             // The rename must stay "Aquired" for later run checks to count this square.
-            EnemiesPoints[points].transform.parent.gameObject.name = "Aquired";
+            EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
 
             // Writing "E" blocks this square from being used again.
-            EnemyPlacer[sel].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-            EnemyPlacer[sel].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-            EnemyPlacer[sel].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+            EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
             for (int i = 0; i < EnemyPlacer.Length; i++)
             {
                 EnemyPlacer[i].SetActive(false);
@@ -202,37 +202,37 @@ public partial class DiceSwipeControl : MonoBehaviour
     /// </summary>
     public void PlacingEnemies75()
     {
-        int sel = 75;
-        int points = 73;
+        int placerIndex = 75;
+        int pointIndex = 73;
         // The windows span indices 69 to 77, so EnemiesPoints needs at least 78 entries.
-        if (EnemiesPoints[points + 1].transform.parent.name == "Aquired" && EnemiesPoints[points + 2].transform.parent.name == "Aquired" && EnemiesPoints[points + 3].transform.parent.name == "Aquired" && EnemiesPoints[points + 4].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[points + 1].transform.parent.name == "Aquired" && EnemiesPoints[points + 2].transform.parent.name == "Aquired" && EnemiesPoints[points + 3].transform.parent.name == "Aquired" && EnemiesPoints[points - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[points + 1].transform.parent.name == "Aquired" && EnemiesPoints[points + 2].transform.parent.name == "Aquired" && EnemiesPoints[points - 2].transform.parent.name == "Aquired" && EnemiesPoints[points - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[points + 1].transform.parent.name == "Aquired" && EnemiesPoints[points - 3].transform.parent.name == "Aquired" && EnemiesPoints[points - 2].transform.parent.name == "Aquired" && EnemiesPoints[points - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[points - 4].transform.parent.name == "Aquired" && EnemiesPoints[points - 3].transform.parent.name == "Aquired" && EnemiesPoints[points - 2].transform.parent.name == "Aquired" && EnemiesPoints[points - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
         // A taken square hides all placers and shows ErrorText1. A full run returns earlier
         // without either.
-        if (EnemyPlacer[sel].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[sel].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[sel].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[sel].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[sel].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+        if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
         {
             Debug.Log("can't place enemy here");
             for (int i = 0; i < EnemyPlacer.Length; i++)
@@ -244,21 +244,21 @@ public partial class DiceSwipeControl : MonoBehaviour
         }
         else
         {
-            // The move is sent to the opponent before the local spawn, using sel 75 and points 73.
+            // The move is sent to the opponent before the local spawn, using placer 75 and point 73.
             if (PlayerPrefs.GetInt("quickgame") == 1)
             {
-                onlinePart.EnemyPlacerMultiplayer(sel, points);
+                onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
             }
-            g = Instantiate(EnimesPrefab[2], EnemiesPoints[points].transform.position, EnemiesPoints[points].transform.rotation);
-            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[points].transform.parent;
-            g.transform.parent = EnemiesPoints[points].transform.parent.gameObject.transform;
+            g = Instantiate(EnimesPrefab[2], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+            g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
             // This rename marks the square for every later run check on nearby points.
-            EnemiesPoints[points].transform.parent.gameObject.name = "Aquired";
+            EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
 
             // Writing "E" refuses later placement here, and the clear colour hides the letter.
-            EnemyPlacer[sel].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-            EnemyPlacer[sel].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-            EnemyPlacer[sel].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+            EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
             for (int i = 0; i < EnemyPlacer.Length; i++)
             {
                 EnemyPlacer[i].SetActive(false);
@@ -287,36 +287,36 @@ public partial class DiceSwipeControl : MonoBehaviour
     /// </summary>
     public void PlacingEnemies76()
     {
-        int sel = 76;
-        int points = 74;
+        int placerIndex = 76;
+        int pointIndex = 74;
         // The windows span indices 70 to 78, so EnemiesPoints needs at least 79 entries.
-        if (EnemiesPoints[points + 1].transform.parent.name == "Aquired" && EnemiesPoints[points + 2].transform.parent.name == "Aquired" && EnemiesPoints[points + 3].transform.parent.name == "Aquired" && EnemiesPoints[points + 4].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[points + 1].transform.parent.name == "Aquired" && EnemiesPoints[points + 2].transform.parent.name == "Aquired" && EnemiesPoints[points + 3].transform.parent.name == "Aquired" && EnemiesPoints[points - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[points + 1].transform.parent.name == "Aquired" && EnemiesPoints[points + 2].transform.parent.name == "Aquired" && EnemiesPoints[points - 2].transform.parent.name == "Aquired" && EnemiesPoints[points - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[points + 1].transform.parent.name == "Aquired" && EnemiesPoints[points - 3].transform.parent.name == "Aquired" && EnemiesPoints[points - 2].transform.parent.name == "Aquired" && EnemiesPoints[points - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[points - 4].transform.parent.name == "Aquired" && EnemiesPoints[points - 3].transform.parent.name == "Aquired" && EnemiesPoints[points - 2].transform.parent.name == "Aquired" && EnemiesPoints[points - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
         // Any of the five marker texts blocks the square.
-        if (EnemyPlacer[sel].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[sel].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[sel].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[sel].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[sel].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+        if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
         {
             Debug.Log("can't place enemy here");
             for (int i = 0; i < EnemyPlacer.Length; i++)
@@ -328,21 +328,21 @@ public partial class DiceSwipeControl : MonoBehaviour
         }
         else
         {
-            // The move is sent to the opponent before the local spawn, using sel 76 and points 74.
+            // The move is sent to the opponent before the local spawn, using placer 76 and point 74.
             if (PlayerPrefs.GetInt("quickgame") == 1)
             {
-                onlinePart.EnemyPlacerMultiplayer(sel, points);
+                onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
             }
-            g = Instantiate(EnimesPrefab[2], EnemiesPoints[points].transform.position, EnemiesPoints[points].transform.rotation);
-            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[points].transform.parent;
-            g.transform.parent = EnemiesPoints[points].transform.parent.gameObject.transform;
+            g = Instantiate(EnimesPrefab[2], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+            g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
             // The rename must match the "Aquired" spelling that the run checks compare against.
-            EnemiesPoints[points].transform.parent.gameObject.name = "Aquired";
+            EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
 
             // Writing "E" blocks this square from being used again.
-            EnemyPlacer[sel].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-            EnemyPlacer[sel].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-            EnemyPlacer[sel].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+            EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
             for (int i = 0; i < EnemyPlacer.Length; i++)
             {
                 EnemyPlacer[i].SetActive(false);
@@ -371,36 +371,36 @@ public partial class DiceSwipeControl : MonoBehaviour
     /// </summary>
     public void PlacingEnemies77()
     {
-        int sel = 77;
-        int points = 75;
+        int placerIndex = 77;
+        int pointIndex = 75;
         // The windows span indices 71 to 79, so EnemiesPoints needs at least 80 entries.
-        if (EnemiesPoints[points + 1].transform.parent.name == "Aquired" && EnemiesPoints[points + 2].transform.parent.name == "Aquired" && EnemiesPoints[points + 3].transform.parent.name == "Aquired" && EnemiesPoints[points + 4].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 4].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[points + 1].transform.parent.name == "Aquired" && EnemiesPoints[points + 2].transform.parent.name == "Aquired" && EnemiesPoints[points + 3].transform.parent.name == "Aquired" && EnemiesPoints[points - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[points + 1].transform.parent.name == "Aquired" && EnemiesPoints[points + 2].transform.parent.name == "Aquired" && EnemiesPoints[points - 2].transform.parent.name == "Aquired" && EnemiesPoints[points - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex + 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[points + 1].transform.parent.name == "Aquired" && EnemiesPoints[points - 3].transform.parent.name == "Aquired" && EnemiesPoints[points - 2].transform.parent.name == "Aquired" && EnemiesPoints[points - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex + 1].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
-        if (EnemiesPoints[points - 4].transform.parent.name == "Aquired" && EnemiesPoints[points - 3].transform.parent.name == "Aquired" && EnemiesPoints[points - 2].transform.parent.name == "Aquired" && EnemiesPoints[points - 1].transform.parent.name == "Aquired")
+        if (EnemiesPoints[pointIndex - 4].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 3].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 2].transform.parent.name == "Aquired" && EnemiesPoints[pointIndex - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
             return;
         }
         // Any of the five marker texts blocks the square.
-        if (EnemyPlacer[sel].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[sel].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[sel].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[sel].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[sel].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
+        if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
         {
             Debug.Log("can't place enemy here");
             for (int i = 0; i < EnemyPlacer.Length; i++)
@@ -412,21 +412,21 @@ public partial class DiceSwipeControl : MonoBehaviour
         }
         else
         {
-            // The move is sent to the opponent before the local spawn, using sel 77 and points 75.
+            // The move is sent to the opponent before the local spawn, using placer 77 and point 75.
             if (PlayerPrefs.GetInt("quickgame") == 1)
             {
-                onlinePart.EnemyPlacerMultiplayer(sel, points);
+                onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
             }
-            g = Instantiate(EnimesPrefab[2], EnemiesPoints[points].transform.position, EnemiesPoints[points].transform.rotation);
-            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[points].transform.parent;
-            g.transform.parent = EnemiesPoints[points].transform.parent.gameObject.transform;
+            g = Instantiate(EnimesPrefab[2], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
+            g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
+            g.transform.parent = EnemiesPoints[pointIndex].transform.parent.gameObject.transform;
             // This rename marks the square for every later run check on nearby points.
-            EnemiesPoints[points].transform.parent.gameObject.name = "Aquired";
+            EnemiesPoints[pointIndex].transform.parent.gameObject.name = "Aquired";
 
             // Writing "E" refuses later placement here, and the clear colour hides the letter.
-            EnemyPlacer[sel].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
-            EnemyPlacer[sel].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
-            EnemyPlacer[sel].GetComponent<Image>().sprite = EnemyPlaceEnemy;
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E";
+            EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
+            EnemyPlacer[placerIndex].GetComponent<Image>().sprite = EnemyPlaceEnemy;
             for (int i = 0; i < EnemyPlacer.Length; i++)
             {
                 EnemyPlacer[i].SetActive(false);
