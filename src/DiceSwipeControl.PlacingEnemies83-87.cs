@@ -14,7 +14,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
     // 2 must hold in every PlacingEnemiesNN.
     int i = 83;
     // The window checks read EnemiesPoints[k-4] through EnemiesPoints[k+4]. For k = 81 that is
-    // points 77 to 89, so the array needs at least 86 entries.
+    // points 77 to 85, so the array needs at least 86 entries.
     int k = 81;
 
     // Each of the five checks is one window of five consecutive points that contains k: k..k+4,
@@ -80,7 +80,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
 				onlinePart.EnemyPlacerMultiplayer(i,k);
 			}
 
-      g = Instantiate(EnimesPrefab[2], EnemiesPoints[k].transform.position, EnemiesPoints[k].transform.rotation) as GameObject;
+      g = Instantiate(EnimesPrefab[2], EnemiesPoints[k].transform.position, EnemiesPoints[k].transform.rotation);
       // The rotater targets the point's parent, the same object that is renamed below.
       g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[k].transform.parent;
       // The enemy becomes a child of that parent, so it moves with the point.
@@ -190,7 +190,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
 				onlinePart.EnemyPlacerMultiplayer(i,k);
 			}
 
-      g = Instantiate(EnimesPrefab[2], EnemiesPoints[k].transform.position, EnemiesPoints[k].transform.rotation) as GameObject;
+      g = Instantiate(EnimesPrefab[2], EnemiesPoints[k].transform.position, EnemiesPoints[k].transform.rotation);
       g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[k].transform.parent;
       g.transform.parent = EnemiesPoints[k].transform.parent.gameObject.transform;
 
@@ -288,7 +288,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
 				onlinePart.EnemyPlacerMultiplayer(i,k);
 			}
 
-      g = Instantiate(EnimesPrefab[2], EnemiesPoints[k].transform.position, EnemiesPoints[k].transform.rotation) as GameObject;
+      g = Instantiate(EnimesPrefab[2], EnemiesPoints[k].transform.position, EnemiesPoints[k].transform.rotation);
       g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[k].transform.parent;
       g.transform.parent = EnemiesPoints[k].transform.parent.gameObject.transform;
 
@@ -385,7 +385,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
 				onlinePart.EnemyPlacerMultiplayer(i,k);
 			}
 
-      g = Instantiate(EnimesPrefab[2], EnemiesPoints[k].transform.position, EnemiesPoints[k].transform.rotation) as GameObject;
+      g = Instantiate(EnimesPrefab[2], EnemiesPoints[k].transform.position, EnemiesPoints[k].transform.rotation);
       g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[k].transform.parent;
       g.transform.parent = EnemiesPoints[k].transform.parent.gameObject.transform;
 
@@ -482,7 +482,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
 				onlinePart.EnemyPlacerMultiplayer(i,k);
 			}
 
-      g = Instantiate(EnimesPrefab[2], EnemiesPoints[k].transform.position, EnemiesPoints[k].transform.rotation) as GameObject;
+      g = Instantiate(EnimesPrefab[2], EnemiesPoints[k].transform.position, EnemiesPoints[k].transform.rotation);
       g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[k].transform.parent;
       g.transform.parent = EnemiesPoints[k].transform.parent.gameObject.transform;
 

@@ -58,7 +58,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
 			}
 			// Every tile spawns EnimesPrefab[2]. The piece takes the spawn point's position and
 			// rotation.
-			g = Instantiate (EnimesPrefab [2], EnemiesPoints [b].transform.position, EnemiesPoints [b].transform.rotation) as GameObject;
+			g = Instantiate (EnimesPrefab [2], EnemiesPoints [b].transform.position, EnemiesPoints [b].transform.rotation);
 			// The rotater is aimed at the parent of the spawn point, which is the same object the
 			// piece is parented to below.
 			g.GetComponent<enemyRotaterScript>().target = EnemiesPoints [b].transform.parent;
@@ -146,7 +146,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
 				// The move is sent before the local spawn, as on tile 88.
 				onlinePart.EnemyPlacerMultiplayer (i,b);
 			}
-			g = Instantiate (EnimesPrefab [2], EnemiesPoints [b].transform.position, EnemiesPoints [b].transform.rotation) as GameObject;
+			g = Instantiate (EnimesPrefab [2], EnemiesPoints [b].transform.position, EnemiesPoints [b].transform.rotation);
 			g.GetComponent<enemyRotaterScript>().target = EnemiesPoints [b].transform.parent;
 			g.transform.parent = EnemiesPoints [b].transform.parent.gameObject.transform;
 			// The "Aquired" parent name feeds the run checks of nearby tiles.
@@ -221,7 +221,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
 				// The move is sent before the local spawn, as on tile 88.
 				onlinePart.EnemyPlacerMultiplayer (i,b);
 			}
-			g = Instantiate (EnimesPrefab [2], EnemiesPoints [b].transform.position, EnemiesPoints [b].transform.rotation) as GameObject;
+			g = Instantiate (EnimesPrefab [2], EnemiesPoints [b].transform.position, EnemiesPoints [b].transform.rotation);
 			g.GetComponent<enemyRotaterScript>().target = EnemiesPoints [b].transform.parent;
 			g.transform.parent = EnemiesPoints [b].transform.parent.gameObject.transform;
 			// The "Aquired" parent name feeds the run checks of nearby tiles.
@@ -297,7 +297,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
 				// The move is sent before the local spawn, as on tile 88.
 				onlinePart.EnemyPlacerMultiplayer (i,b);
 			}
-			g = Instantiate (EnimesPrefab [2], EnemiesPoints [b].transform.position, EnemiesPoints [b].transform.rotation) as GameObject;
+			g = Instantiate (EnimesPrefab [2], EnemiesPoints [b].transform.position, EnemiesPoints [b].transform.rotation);
 			g.GetComponent<enemyRotaterScript>().target = EnemiesPoints [b].transform.parent;
 			g.transform.parent = EnemiesPoints [b].transform.parent.gameObject.transform;
 			// The "Aquired" parent name feeds the run checks of nearby tiles.
@@ -374,7 +374,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
 				// The move is sent before the local spawn, as on tile 88.
 				onlinePart.EnemyPlacerMultiplayer (i,b);
 			}
-			g = Instantiate (EnimesPrefab [2], EnemiesPoints [b].transform.position, EnemiesPoints [b].transform.rotation) as GameObject;
+			g = Instantiate (EnimesPrefab [2], EnemiesPoints [b].transform.position, EnemiesPoints [b].transform.rotation);
 			g.GetComponent<enemyRotaterScript>().target = EnemiesPoints [b].transform.parent;
 			g.transform.parent = EnemiesPoints [b].transform.parent.gameObject.transform;
 			// The "Aquired" parent name feeds the run checks of nearby tiles.
