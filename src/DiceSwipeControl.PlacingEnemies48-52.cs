@@ -8,13 +8,12 @@ using UnityEngine.SocialPlatforms;
 
 public partial class DiceSwipeControl : MonoBehaviour
 {
-    #region enemy quad 1
     /// <summary>
     /// Handler for one placer button. It refuses placement if the point would close a run of five
     /// taken points, or if the button is already marked. Otherwise it spawns an enemy, marks the
     /// spot and spends one of the active player's placements.
     /// </summary>
-    public void PlacingEnemies48() //0
+    public void PlacingEnemies48()
     {
         // a indexes the EnemyPlacer buttons and b indexes EnemiesPoints. Here b is always a - 2,
         // so button 48 drives point 46.
@@ -83,7 +82,7 @@ public partial class DiceSwipeControl : MonoBehaviour
 
                 // "E" is one of the labels the occupancy test rejects, so this button cannot place
                 // again.
-                EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E"; //write auqired so the it wont get used again!
+                EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E"; //write E so it wont get used again!
                 // The label is made invisible but keeps its text, so the check still works while
                 // only the sprite shows.
                 EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
@@ -116,12 +115,10 @@ public partial class DiceSwipeControl : MonoBehaviour
             }
         }
     }
-    #endregion
-    #region enemy quad 2
     /// <summary>
     /// Same flow as PlacingEnemies48, shifted one square: button 49, point 47.
     /// </summary>
-    public void PlacingEnemies49() //1
+    public void PlacingEnemies49()
     {
         int a = 49, b = 47;
         // The row windows span points 43 to 51.
@@ -172,7 +169,7 @@ public partial class DiceSwipeControl : MonoBehaviour
                 // Marks point 47's parent as taken for later row tests.
                 EnemiesPoints[b].transform.parent.gameObject.name = "Aquired"; //make sure to change the tag in the quad too
 
-                EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E"; //write auqired so the it wont get used again!
+                EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E"; //write E so it wont get used again!
                 EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
                 EnemyPlacer[a].GetComponent<Image>().sprite = EnemyPlaceEnemy;
                 for (int i = 0; i < EnemyPlacer.Length; i++)
@@ -201,12 +198,10 @@ public partial class DiceSwipeControl : MonoBehaviour
             }
         }
     }
-    #endregion
-    #region enemy quad 3
     /// <summary>
     /// Same flow for button 50 and point 48.
     /// </summary>
-    public void PlacingEnemies50() //2
+    public void PlacingEnemies50()
     {
         int a = 50, b = 48;
         // The row windows span points 44 to 52.
@@ -256,7 +251,7 @@ public partial class DiceSwipeControl : MonoBehaviour
                 // Marks point 48's parent as taken for later row tests.
                 EnemiesPoints[b].transform.parent.gameObject.name = "Aquired"; //make sure to change the tag in the quad too
 
-                EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E"; //write auqired so the it wont get used again!
+                EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E"; //write E so it wont get used again!
                 EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
                 EnemyPlacer[a].GetComponent<Image>().sprite = EnemyPlaceEnemy;
                 for (int i = 0; i < EnemyPlacer.Length; i++)
@@ -283,12 +278,10 @@ public partial class DiceSwipeControl : MonoBehaviour
             }
         }
     }
-    #endregion
-    #region enemy quad 4
     /// <summary>
     /// Same flow for button 51 and point 49.
     /// </summary>
-    public void PlacingEnemies51() //3
+    public void PlacingEnemies51()
     {
         int a = 51, b = 49;
         // The row windows span points 45 to 53.
@@ -338,7 +331,7 @@ public partial class DiceSwipeControl : MonoBehaviour
                 // Marks point 49's parent as taken for later row tests.
                 EnemiesPoints[b].transform.parent.gameObject.name = "Aquired"; //make sure to change the tag in the quad too
 
-                EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E"; //write auqired so the it wont get used again!
+                EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E"; //write E so it wont get used again!
                 EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
                 EnemyPlacer[a].GetComponent<Image>().sprite = EnemyPlaceEnemy;
                 for (int i = 0; i < EnemyPlacer.Length; i++)
@@ -365,12 +358,10 @@ public partial class DiceSwipeControl : MonoBehaviour
             }
         }
     }
-    #endregion
-    #region enemy quad 5
     /// <summary>
     /// Same flow for button 52 and point 50. This is the highest index in this group.
     /// </summary>
-    public void PlacingEnemies52() //4
+    public void PlacingEnemies52()
     {
         int a = 52, b = 50;
         // The row windows reach b + 4 = 54, so EnemiesPoints needs at least 55 entries or this
@@ -421,7 +412,7 @@ public partial class DiceSwipeControl : MonoBehaviour
                 // Marks point 50's parent as taken for later row tests.
                 EnemiesPoints[b].transform.parent.gameObject.name = "Aquired"; //make sure to change the tag in the quad too
 
-                EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E"; //write auqired so the it wont get used again!
+                EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().text = "E"; //write E so it wont get used again!
                 EnemyPlacer[a].transform.GetChild(0).gameObject.GetComponent<Text>().color = Color.clear;
                 EnemyPlacer[a].GetComponent<Image>().sprite = EnemyPlaceEnemy;
                 for (int i = 0; i < EnemyPlacer.Length; i++)
@@ -448,5 +439,4 @@ public partial class DiceSwipeControl : MonoBehaviour
             }
         }
     }
-    #endregion
 }
