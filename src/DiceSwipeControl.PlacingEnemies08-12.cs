@@ -54,8 +54,8 @@ public partial class DiceSwipeControl : MonoBehaviour {
 
 
 
-        // The spot's label text marks what stands on it: "E" for an enemy, "T" for a trap, "P1",
-        // "P2" or "P1&2" for players. Any of these blocks the placement. The label is set to "E"
+        // The spot's label text marks what stands on it: "E" for an enemy, "T" for a teleport,
+        // "P1", "P2" or "P1&2" for players. Any of these blocks the placement. The label is set to "E"
         // below when an enemy is placed, so the same spot can never take a second enemy.
         if (EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).gameObject.GetComponent<Text>().text == "P1&2")
         {

@@ -71,7 +71,7 @@ public partial class DiceSwipeControl  : MonoBehaviour {
 				for (int i = 0; i < EnemyPlacer.Length; i++) {
 					EnemyPlacer [i].SetActive (false);
 				}
-				ErrorTextForEnemyPlacer.text = ErrorText1; // error 1 for enemy placer lane already has a enemy or treasure or p1 or p2
+				ErrorTextForEnemyPlacer.text = ErrorText1; // error 1 for enemy placer lane already has a enemy or teleport or p1 or p2
 				ErrorForEnemyPlacer.SetActive (true);
 
 
@@ -133,7 +133,7 @@ public partial class DiceSwipeControl  : MonoBehaviour {
 		int a = 24;
 		int b = 22;
 
-			// Five windows of four neighbours around point b; any full window means a sixth would
+			// Five windows of four neighbours around point b; any full window means this one would
 			// make five in a row.
 			if (EnemiesPoints [b + 1].transform.parent.name == "Aquired" && EnemiesPoints [b + 2].transform.parent.name == "Aquired" && EnemiesPoints [b + 3].transform.parent.name == "Aquired" && EnemiesPoints [b + 4].transform.parent.name == "Aquired") {
 
@@ -181,7 +181,7 @@ public partial class DiceSwipeControl  : MonoBehaviour {
 				for (int i = 0; i < EnemyPlacer.Length; i++) {
 					EnemyPlacer [i].SetActive (false);
 				}
-				ErrorTextForEnemyPlacer.text = ErrorText1; // error 1 for enemy placer lane already has a enemy or treasure or p1 or p2
+				ErrorTextForEnemyPlacer.text = ErrorText1; // error 1 for enemy placer lane already has a enemy or teleport or p1 or p2
 				ErrorForEnemyPlacer.SetActive (true);
 
 
@@ -277,7 +277,7 @@ public partial class DiceSwipeControl  : MonoBehaviour {
 				for (int i = 0; i < EnemyPlacer.Length; i++) {
 					EnemyPlacer [i].SetActive (false);
 				}
-				ErrorTextForEnemyPlacer.text = ErrorText1; // error 1 for enemy placer lane already has a enemy or treasure or p1 or p2
+				ErrorTextForEnemyPlacer.text = ErrorText1; // error 1 for enemy placer lane already has a enemy or teleport or p1 or p2
 				ErrorForEnemyPlacer.SetActive (true);
 
 
@@ -378,7 +378,7 @@ public partial class DiceSwipeControl  : MonoBehaviour {
 				for (int i = 0; i < EnemyPlacer.Length; i++) {
 					EnemyPlacer [i].SetActive (false);
 				}
-				ErrorTextForEnemyPlacer.text = ErrorText1; // error 1 for enemy placer lane already has a enemy or treasure or p1 or p2
+				ErrorTextForEnemyPlacer.text = ErrorText1; // error 1 for enemy placer lane already has a enemy or teleport or p1 or p2
 				ErrorForEnemyPlacer.SetActive (true);
 
 
@@ -476,7 +476,7 @@ public partial class DiceSwipeControl  : MonoBehaviour {
 				for (int i = 0; i < EnemyPlacer.Length; i++) {
 					EnemyPlacer [i].SetActive (false);
 				}
-				ErrorTextForEnemyPlacer.text = ErrorText1; // error 1 for enemy placer lane already has a enemy or treasure or p1 or p2
+				ErrorTextForEnemyPlacer.text = ErrorText1; // error 1 for enemy placer lane already has a enemy or teleport or p1 or p2
 				ErrorForEnemyPlacer.SetActive (true);
 
 

@@ -80,7 +80,7 @@ public partial class DiceSwipeControl : MonoBehaviour
             // The rotater targets the parent of the point, which is the same object that gets
             // renamed "Aquired" below.
             g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[j].transform.parent;
-            // Parenting the enemy under the square keeps it attached to that square's transform.
+            // Parenting the enemy under the point's parent keeps it attached to that transform.
             g.transform.parent = EnemiesPoints[j].transform.parent.gameObject.transform;
 
             // Renaming the parent is what marks this point as taken for later row checks. If this

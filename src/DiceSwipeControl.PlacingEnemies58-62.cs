@@ -61,7 +61,7 @@ public partial class DiceSwipeControl : MonoBehaviour {
 
 
 
-        // The child label text doubles as the point's state: "E" for enemy, "T" for treasure,
+        // The child label text doubles as the point's state: "E" for enemy, "T" for teleport,
         // "P1", "P2" or "P1&2" for players. Any other text, including an empty one, counts as
         // free. This test runs only after the row checks pass.
         if (EnemyPlacer[placerIndex].transform.GetChild(0).GetComponent<Text>().text == "E" || EnemyPlacer[placerIndex].transform.GetChild(0).GetComponent<Text>().text == "T" || EnemyPlacer[placerIndex].transform.GetChild(0).GetComponent<Text>().text == "P1" || EnemyPlacer[placerIndex].transform.GetChild(0).GetComponent<Text>().text == "P2" || EnemyPlacer[placerIndex].transform.GetChild(0).GetComponent<Text>().text == "P1&2")

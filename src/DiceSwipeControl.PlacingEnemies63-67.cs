@@ -76,7 +76,7 @@ public partial class DiceSwipeControl : MonoBehaviour
 			g = Instantiate(EnimesPrefab[1], EnemiesPoints[x].transform.position, EnemiesPoints[x].transform.rotation);
 			g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[x].transform.parent;
 
-			// The enemy becomes a child of the square's parent object, the same object the rotater
+			// The enemy becomes a child of the point's parent object, the same object the rotater
 			// targets and that gets renamed below. It therefore moves with that object.
 			g.transform.parent = EnemiesPoints[x].transform.parent.gameObject.transform;
 
@@ -266,7 +266,7 @@ public partial class DiceSwipeControl : MonoBehaviour
 			{
 				onlinePart.EnemyPlacerMultiplayer(ns, x);
 			}
-			// From this square on, the second prefab index is used.
+			// From this square on, prefab index 2 is used.
 			g = Instantiate(EnimesPrefab[2], EnemiesPoints[x].transform.position, EnemiesPoints[x].transform.rotation);
 			g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[x].transform.parent;
 

@@ -63,8 +63,8 @@ public partial class DiceSwipeControl : MonoBehaviour
             {
                 onlinePart.EnemyPlacerMultiplayer(placerIndex, pointIndex);
             }
-            // EnimesPrefab[2] is the prefab spawned by every placer method shown. It appears at
-            // the point's position and rotation, and its rotater targets the point's parent.
+            // EnimesPrefab[2] is the prefab spawned by every placer method in this file. It appears
+            // at the point's position and rotation, and its rotater targets the point's parent.
             g = Instantiate(EnimesPrefab[2], EnemiesPoints[pointIndex].transform.position, EnemiesPoints[pointIndex].transform.rotation);
             g.GetComponent<enemyRotaterScript>().target = EnemiesPoints[pointIndex].transform.parent;
             // Parenting the enemy under the same object that is renamed next keeps the spawned

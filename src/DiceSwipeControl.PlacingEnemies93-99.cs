@@ -106,8 +106,8 @@ public partial class DiceSwipeControl : MonoBehaviour
         int ePrIn = 94;
         int eIn = 92;
 
-        // Spot 94 has only three run windows; the one needing eIn + 3 is left out, so index 95 is
-        // the highest point read here.
+        // Spot 94 has only three run windows; the two reaching eIn + 3 and eIn + 4 are left out, so
+        // index 94 is the highest point read here.
         if (EnemiesPoints[eIn + 1].transform.parent.name == "Aquired" && EnemiesPoints[eIn + 2].transform.parent.name == "Aquired" && EnemiesPoints[eIn - 2].transform.parent.name == "Aquired" && EnemiesPoints[eIn - 1].transform.parent.name == "Aquired")
         {
             Debug.Log("sorry can't place more than 4 consective points");
