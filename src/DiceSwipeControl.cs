@@ -465,15 +465,11 @@ public partial class DiceSwipeControl : MonoBehaviour
             PlayerTwoMultiplayerStoper.SetActive(true);
 
 
-            // The locals tt and their siblings below are references, not copies; reading tt
-            // after P1 has been written would still give P2's values, which is why every P1 rect
-            // is written before its P2 rect changes.
-            RectTransform tt = P2Arrow;
-            P1Arrow.anchorMax = tt.anchorMax;
-            P1Arrow.anchorMin = tt.anchorMin;
-            P1Arrow.position = tt.position;
-            P1Arrow.sizeDelta = tt.sizeDelta;
-            P1Arrow.rotation = tt.rotation;
+            P1Arrow.anchorMax = P2Arrow.anchorMax;
+            P1Arrow.anchorMin = P2Arrow.anchorMin;
+            P1Arrow.position = P2Arrow.position;
+            P1Arrow.sizeDelta = P2Arrow.sizeDelta;
+            P1Arrow.rotation = P2Arrow.rotation;
             // P2's arrow takes P3's layout after P1's arrow has taken P2's, so these two copies
             // must stay in this order or P1 would pick up P3's layout instead of P2's.
             P2Arrow.anchorMax = P3Arrow.anchorMax;
@@ -486,11 +482,10 @@ public partial class DiceSwipeControl : MonoBehaviour
 
             // changing the image 
 
-            RectTransform tt1 = P2Pic;
-            P1Pic.anchorMax = tt1.anchorMax;
-            P1Pic.anchorMin = tt1.anchorMin;
-            P1Pic.position = tt1.position;
-            P1Pic.sizeDelta = tt1.sizeDelta;
+            P1Pic.anchorMax = P2Pic.anchorMax;
+            P1Pic.anchorMin = P2Pic.anchorMin;
+            P1Pic.position = P2Pic.position;
+            P1Pic.sizeDelta = P2Pic.sizeDelta;
             // Pic rects copy anchors, position and size only; unlike the arrow, their rotation is
             // left as it was.
             P2Pic.anchorMax = P3Pic.anchorMax;
@@ -499,55 +494,50 @@ public partial class DiceSwipeControl : MonoBehaviour
             P2Pic.sizeDelta = P3Pic.sizeDelta;
 
 
-            RectTransform tt3 = P2Dice;
-            P1Dice.anchorMax = tt3.anchorMax;
-            P1Dice.anchorMin = tt3.anchorMin;
-            P1Dice.position = tt3.position;
-            P1Dice.sizeDelta = tt3.sizeDelta;
+            P1Dice.anchorMax = P2Dice.anchorMax;
+            P1Dice.anchorMin = P2Dice.anchorMin;
+            P1Dice.position = P2Dice.position;
+            P1Dice.sizeDelta = P2Dice.sizeDelta;
             P2Dice.anchorMax = P3Dice.anchorMax;
             P2Dice.anchorMin = P3Dice.anchorMin;
             P2Dice.position = P3Dice.position;
             P2Dice.sizeDelta = P3Dice.sizeDelta;
 
 
-            RectTransform tt4 = P2Shield;
-            P1Shield.anchorMax = tt4.anchorMax;
-            P1Shield.anchorMin = tt4.anchorMin;
-            P1Shield.position = tt4.position;
-            P1Shield.sizeDelta = tt4.sizeDelta;
+            P1Shield.anchorMax = P2Shield.anchorMax;
+            P1Shield.anchorMin = P2Shield.anchorMin;
+            P1Shield.position = P2Shield.position;
+            P1Shield.sizeDelta = P2Shield.sizeDelta;
             P2Shield.anchorMax = P3Shield.anchorMax;
             P2Shield.anchorMin = P3Shield.anchorMin;
             P2Shield.position = P3Shield.position;
             P2Shield.sizeDelta = P3Shield.sizeDelta;
 
 
-            RectTransform tt5 = P2Enemy;
-            P1Enemy.anchorMax = tt5.anchorMax;
-            P1Enemy.anchorMin = tt5.anchorMin;
-            P1Enemy.position = tt5.position;
-            P1Enemy.sizeDelta = tt5.sizeDelta;
+            P1Enemy.anchorMax = P2Enemy.anchorMax;
+            P1Enemy.anchorMin = P2Enemy.anchorMin;
+            P1Enemy.position = P2Enemy.position;
+            P1Enemy.sizeDelta = P2Enemy.sizeDelta;
             P2Enemy.anchorMax = P3Enemy.anchorMax;
             P2Enemy.anchorMin = P3Enemy.anchorMin;
             P2Enemy.position = P3Enemy.position;
             P2Enemy.sizeDelta = P3Enemy.sizeDelta;
 
 
-            RectTransform tt2 = P2Auto;
-            P1Auto.anchorMax = tt2.anchorMax;
-            P1Auto.anchorMin = tt2.anchorMin;
-            P1Auto.position = tt2.position;
-            P1Auto.sizeDelta = tt2.sizeDelta;
+            P1Auto.anchorMax = P2Auto.anchorMax;
+            P1Auto.anchorMin = P2Auto.anchorMin;
+            P1Auto.position = P2Auto.position;
+            P1Auto.sizeDelta = P2Auto.sizeDelta;
             P2Auto.anchorMax = P3Auto.anchorMax;
             P2Auto.anchorMin = P3Auto.anchorMin;
             P2Auto.position = P3Auto.position;
             P2Auto.sizeDelta = P3Auto.sizeDelta;
 
 
-            RectTransform tt6 = P2Stopper;
-            P1Stopper.anchorMax = tt6.anchorMax;
-            P1Stopper.anchorMin = tt6.anchorMin;
-            P1Stopper.position = tt6.position;
-            P1Stopper.sizeDelta = tt6.sizeDelta;
+            P1Stopper.anchorMax = P2Stopper.anchorMax;
+            P1Stopper.anchorMin = P2Stopper.anchorMin;
+            P1Stopper.position = P2Stopper.position;
+            P1Stopper.sizeDelta = P2Stopper.sizeDelta;
             P2Stopper.anchorMax = P3Stopper.anchorMax;
             P2Stopper.anchorMin = P3Stopper.anchorMin;
             P2Stopper.position = P3Stopper.position;
